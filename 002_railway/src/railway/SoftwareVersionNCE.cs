@@ -1,0 +1,57 @@
+using railway.Interfaces;
+
+namespace railway
+{
+    /// <summary>
+    /// Version query for the NCE station; IsValid only means the request was sent, since no reply
+    /// is read here.
+    /// </summary>
+    public class SoftwareVersionNCE : ControllerInterface_XPressNet_Base, Interfaces.ISoftwareVersion
+    {
+        #region Properties
+        public string VersionString
+        {
+            get { return m_version_string; }
+        }
+        public bool IsValid
+        {
+            get { return m_is_valid; }
+        }
+        #endregion
+        #region Member Variables
+        private bool m_is_valid;
+        private string m_version_string = "";
+        
+        #endregion
+        #region Ctors
+        public SoftwareVersionNCE()
+        {
+            m_is_valid = false;
+            m_version_string = "";
+        }
+        /// <summary>
+        /// This Send hides the base virtual method instead of overriding it, so a call through a
+        /// base reference runs the base version.
+        /// </summary>
+        public void Send(PersistentStorage send)
+        {
+            try
+            {
+                byte[] buffer = new byte[20];
+                uint buff_length = 0;
+                // A one-byte command; buff_length becomes 1 after the write.
+                buffer[buff_length++] = 0xAA;
+
+                Globals.Data.SerialPort.SendCommand(buff_length, buffer);  
+
+                m_is_valid = true;
+            }
+            catch
+            {
+                m_version_string = "Not Available";
+                m_is_valid = false;
+            }
+        }
+        #endregion
+    }
+}
