@@ -301,6 +301,7 @@ namespace railway
         /// <param name="store"></param>
         public void Process(PersistentStorage store)
         {
+            SetEventStateAsDeleted();
             LogManager.SendVerboseLogMessage("\r\nPAUSEREC Event");
 
             if (Program.MessageBroker.PlaybackRecorderExists())

@@ -69,18 +69,17 @@ namespace railway {
         public bool ChangeAccessoryState(IControllableEntity e, railway.Track_Diagram_Classes.AccessoryMode mode, BinaryState s1, BinaryState s2) {
 
             try {
-                // The low 7 bits of the zero-based address go in the first data byte. Shifting by
-                // 8 rather than 7 means bit 7 of the address is never sent, and the high byte
-                // holds address bits 8 to 14.
+                // The low 7 bits of the zero-based address go in the first data byte, and address
+                // bits 7 to 10 in the low nibble of the second.
                 LocoControl_LocoNet Loco1 = new LocoControl_LocoNet();
                 Loco1.Entity = e;
                 Loco1.Op_1 = OPC_SW_REQ;
                 Byte LowByte = (byte)(e.Address1CodeAsIntZeroBased & 0x7F);
-                Byte HighByte = (byte)((e.Address1CodeAsIntZeroBased >> 8) & 0x7F);
+                Byte HighByte = (byte)((e.Address1CodeAsIntZeroBased >> 7) & 0x0F);
 
 
                 //consistent with XP spec ... response when button is pushed
-                HighByte |= (byte)(s1 == BinaryState.COMMANDED_ON ? 0x00 : 0x20);         //basic data
+                HighByte |= (byte)(s1 == BinaryState.ON ? 0x00 : 0x20);         //basic data
 
                 // see p24 LocoNet Personal Edition 1.1 - Section 8.2.1 - Action 1 - Station A - Rule 9.1
 
@@ -117,15 +116,16 @@ namespace railway {
         #region Loco Command Messages
 
         /// <summary>
-        /// Fails with an exception if no fleet loco matches the address. Every function in the
-        /// range is sent from the loco's stored state, so status is not used. An fn_value outside 0
-        /// to 20 sends nothing and still returns true.
+        /// Fails with an exception if no fleet loco matches the address. status is stored on the
+        /// loco's function and every function in the range is sent from the loco's stored state.
+        /// An fn_value outside 0 to 20 sends nothing and still returns true.
         /// </summary>
         public bool LocoFunctionCommand(IControllableEntity e, int fn_value, bool status) {
             try {
                 Locomotive lct = Globals.Data.LocoFleet.GetLocoByAddress(e.Address1CodeAsString);
                 if (lct == null)
                     throw new Exception("No loco for address " + e.Address1CodeAsString);
+                lct.Functions.SetFunction("F" + fn_value, status);
 
                 LocoControl_LocoNet lc;
                 byte msgbyte;
@@ -136,7 +136,7 @@ namespace railway {
                     msgbyte = 0;
                     // 0x20 sets reverse, 0x10 is F0, and the low nibble is F1 to F4. Example:
                     // reverse with F0 and F2 on gives 0x32.
-                    msgbyte |= (byte)((lct.LocoSpeed.LocoDirection == Direction.FORWARD) ? 0x00 : 0x20);
+                    msgbyte |= (byte)((lct.LocoSpeed.LocoDirection == Direction.Forward) ? 0x00 : 0x20);
                     msgbyte |= (byte)(lct.Functions.GetFunctionByName("F0").CurrentState ? 0x10 : 0x00);
                     msgbyte |= (byte)(lct.Functions.GetFunctionByName("F1").CurrentState ? 0x01 : 0x00);
                     msgbyte |= (byte)(lct.Functions.GetFunctionByName("F2").CurrentState ? 0x02 : 0x00);
@@ -169,7 +169,7 @@ namespace railway {
                     msgbyte |= (byte)(lct.Functions.GetFunctionByName("F12").CurrentState ? 0x08 : 0x00);
 
                     // F9 to F12 go out as an immediate track packet, not as a slot message. The
-                    // function byte is 0x20 | nibble. Example: F9 and F11 on gives 0x25.
+                    // function byte is 0xA0 | nibble. Example: F9 and F11 on gives 0xA5.
                     byte i1 = 0;
                     byte msgDataSize = 0;
                     byte a = 0;
@@ -180,11 +180,11 @@ namespace railway {
                     if (e.IsLongAddress()) {
                         msgDataSize = 4;
                         a = 3;
-                        p = e.BITS7UpperByte;
-                        agg = e.BITS7LowerByte;
-                        // A long address takes two address bytes, so the function byte moves to x1
-                        // and the length becomes 3.
-                        x1 = (byte)(0x20 + (byte)(msgbyte & 0x3F));
+                        p = e.BITS8UpperByte;
+                        agg = e.BITS8LowerByte;
+                        // A long address takes two address bytes (0xC0 | high, low), so the
+                        // function byte moves to x1 and the length becomes 3.
+                        x1 = (byte)(0xA0 | (byte)(msgbyte & 0x0F));
                         i1 = 0x00;
                         dstInst = 0x00;
                     }
@@ -192,7 +192,7 @@ namespace railway {
                         msgDataSize = 4;
                         a = 2;
                         p = e.BITS7LowerByte;
-                        agg = (byte)(0x20 + (byte)(msgbyte & 0x3F));
+                        agg = (byte)(0xA0 | (byte)(msgbyte & 0x0F));
                         x1 = 0x00;
                         i1 = 0x00;
                         dstInst = 0x00;
@@ -210,10 +210,13 @@ namespace railway {
                     msgbyte |= (byte)(lct.Functions.GetFunctionByName("F14").CurrentState ? 0x02 : 0x00);
                     msgbyte |= (byte)(lct.Functions.GetFunctionByName("F15").CurrentState ? 0x04 : 0x00);
                     msgbyte |= (byte)(lct.Functions.GetFunctionByName("F16").CurrentState ? 0x08 : 0x00);
+                    msgbyte |= (byte)(lct.Functions.GetFunctionByName("F17").CurrentState ? 0x10 : 0x00);
+                    msgbyte |= (byte)(lct.Functions.GetFunctionByName("F18").CurrentState ? 0x20 : 0x00);
+                    msgbyte |= (byte)(lct.Functions.GetFunctionByName("F19").CurrentState ? 0x40 : 0x00);
+                    msgbyte |= (byte)(lct.Functions.GetFunctionByName("F20").CurrentState ? 0x80 : 0x00);
 
-                    // F13 to F16 are read into msgbyte, but the packet always carries the fixed
-                    // byte 0x5E and no data byte, so their states are never sent. A short address
-                    // still uses a length of 3.
+                    // F13 to F20 go out as the instruction byte 0xDE followed by their states, so
+                    // a short address gives 3 packet bytes and a long one 4.
                     byte i1 = 0;
                     byte msgDataSize = 0;
                     byte a = 0;
@@ -223,19 +226,19 @@ namespace railway {
                     byte dstInst = 0;
                     if (e.IsLongAddress()) {
                         msgDataSize = 4;
-                        a = 3;
-                        p = e.BITS7UpperByte;
-                        agg = e.BITS7LowerByte;
-                        x1 = (byte)(0x5E);
-                        i1 = 0x00;
+                        a = 4;
+                        p = e.BITS8UpperByte;
+                        agg = e.BITS8LowerByte;
+                        x1 = (byte)(0xDE);
+                        i1 = msgbyte;
                         dstInst = 0x00;
                     }
                     else {
                         msgDataSize = 4;
                         a = 3;
                         p = e.BITS7LowerByte;
-                        agg = (byte)(0x5E);
-                        x1 = 0x00;
+                        agg = (byte)(0xDE);
+                        x1 = msgbyte;
                         i1 = 0x00;
                         dstInst = 0x00;
                     }
@@ -271,7 +274,7 @@ namespace railway {
                 lc.Entity = e;
                 lc.Op_1 = OPC_LOCO_DIRF;
                 byte msgbyte = 0;
-                msgbyte |= (byte)((lct.LocoSpeed.LocoDirection == Direction.FORWARD) ? 0x00 : 0x20);
+                msgbyte |= (byte)((lct.LocoSpeed.LocoDirection == Direction.Forward) ? 0x00 : 0x20);
                 msgbyte |= (byte)(lct.Functions.GetFunctionByName("F0").CurrentState ? 0x10 : 0x00);
                 msgbyte |= (byte)(lct.Functions.GetFunctionByName("F1").CurrentState ? 0x01 : 0x00);
                 msgbyte |= (byte)(lct.Functions.GetFunctionByName("F2").CurrentState ? 0x02 : 0x00);
@@ -340,8 +343,7 @@ namespace railway {
 
         /// <summary>
         /// funBt 0 stands for function 2. The on and off pulses are 100 ms apart and block the
-        /// caller. Because LocoFunctionCommand ignores status, both sends carry the loco's stored
-        /// state.
+        /// caller.
         /// </summary>
         public bool LocoHornCommand(IControllableEntity e, int funBt) {
             try {

@@ -382,7 +382,7 @@ namespace railway
         LocoControl_NCE c = new LocoControl_NCE()
         {
           Entity = e,
-          Op_1 = (s.LocoDirection == Direction.Reverse) ? 0x6 : 0x5,
+          Op_1 = (s.LocoDirection == Direction.Reverse) ? 0x5 : 0x6,
           Data_1 = 0, // Loco Speed
         };
 

@@ -25,7 +25,7 @@ namespace railway
             try
             {
                 
-                LocoControl_XPressNet luds = new LocoControl_XPressNet(); 
+                SoftwareVersion_XpressNet luds = new SoftwareVersion_XpressNet();
                 luds.Send(Globals.Data);
 
                 return true;
@@ -55,7 +55,7 @@ namespace railway
                 caso.Entity = e;
                 caso.Data_1 = 0x00;
                 
-                Int32 sub_addr = (e.Address1CodeAsInt << 1) & 0x06;     // calculate the address as off 1 above base address.
+                Int32 sub_addr = (e.Address1CodeAsIntZeroBased << 1) & 0x06;     // zero-based, as the group in ChangeAccessoryState_XPressNet
                 byte start_addr = (byte) (0x80 | sub_addr);             // Default start c1000000
                 if(mode == null || mode.ModeType == Track_Diagram_Classes.AccessoryMode.AccessoryModesEnum.Default){
                     if(s1 == Interfaces.BinaryState.OFF)
@@ -181,16 +181,16 @@ namespace railway
                 int data_val = 0;
 
                 int actual_speed = s.AbsoluteSpeed;
-                if (data_val > 0)
-                    data_val += 1;
-                if (data_val > 126)
-                    data_val = 126;
-                if (s.LocoSpeedMode == SpeedMode.SpeedMode14 && s.LocoDirection == Direction.Reverse)
+                if (actual_speed > 0)
+                    actual_speed += 1;
+                if (actual_speed > 126)
+                    actual_speed = 126;
+                if (s.LocoSpeedMode == SpeedMode.SpeedMode28 && s.LocoDirection == Direction.Reverse)
                 {
                     op_val = 0x12;
                     data_val = 0x7F & actual_speed;                 // need to ensure that bit 7 is off.
                 }
-                else if (s.LocoSpeedMode == SpeedMode.SpeedMode14 && s.LocoDirection == Direction.Forward)
+                else if (s.LocoSpeedMode == SpeedMode.SpeedMode28 && s.LocoDirection == Direction.Forward)
                 {
                     op_val = 0x12;
                     data_val = 0x80 | (0x7F & actual_speed);        // need to ensure that bit 7 is on, and keep the rest the same.

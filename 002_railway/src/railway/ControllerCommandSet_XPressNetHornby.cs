@@ -39,7 +39,8 @@ namespace railway
             try
             {
                 ControllerInterface_XPressNet_Base xp = new ChangeAccessoryState_XPressNetHornby();
-                xp.Entity = e;
+                // The group byte is read from the entity, so it gets one holding this address.
+                xp.Entity = new NCE_Specific.ControllableEntity { Address1CodeAsInt = address };
                 xp.Data_1 = 0;  // Not used - this xpressnet function only sets one byte
                 int addr_interim = (address << 1 & 6);
                 byte addr = (byte)((int)128 | addr_interim);
@@ -148,16 +149,16 @@ namespace railway
                 int val1 = 0; // i.e. noop
                 int val2 = 0;
                 int speed_value = s.AbsoluteSpeed;
-                if (val2 > 0) val2++;
-                if (val2 > 126) val2 = 126;
+                if (speed_value > 0) speed_value++;
+                if (speed_value > 126) speed_value = 126;
 
 
-                if (s.LocoSpeedMode == SpeedMode.SpeedMode14 && s.LocoDirection == Direction.Reverse)
+                if (s.LocoSpeedMode == SpeedMode.SpeedMode28 && s.LocoDirection == Direction.Reverse)
                 {
                     val1 = 18;
                     val2 = 0x7F & speed_value;
                 }
-                else if (s.LocoSpeedMode == SpeedMode.SpeedMode14 && s.LocoDirection == Direction.Forward)
+                else if (s.LocoSpeedMode == SpeedMode.SpeedMode28 && s.LocoDirection == Direction.Forward)
                 {
                     val1 = 18;
                     val2 = 0x80 | 0x7F & speed_value;
@@ -292,7 +293,7 @@ namespace railway
         {
             try
             {
-                ControllerInterface_XPressNet_Base xp = new LocoControl_XPressNetHornby();
+                LocoControl_XPressNetHornby xp = new LocoControl_XPressNetHornby();
                 xp.Entity = e;
                 xp.Op_1 = 146;
                 xp.SendTripleByteCommand(Globals.Data);
@@ -308,7 +309,7 @@ namespace railway
         {
             try
             {
-                ControllerInterface_XPressNet_Base xp = new LocoControl_XPressNetHornby();
+                LocoControl_XPressNetHornby xp = new LocoControl_XPressNetHornby();
                 xp.Entity = e;
                 xp.Op_1 = 128;
                 xp.SendSingleByteCommand(Globals.Data);

@@ -1,6 +1,5 @@
 using railway.Interfaces;
 using railway;
-using railway.Primitives;
 using railway.Properties;
 
 namespace railway

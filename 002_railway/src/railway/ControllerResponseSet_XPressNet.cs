@@ -114,7 +114,7 @@ namespace railway
             if (ResponseDetected == true)
                 return;
 
-            if (Regex.IsMatch(_in, @"^a*"))
+            if (Regex.IsMatch(_in, @"^a"))
             {
                 Message = _in.Substring(0, 3);
 
@@ -133,7 +133,7 @@ namespace railway
             if (ResponseDetected == true)
                 return;
 
-            if (Regex.IsMatch(_in, @"^\x81*"))
+            if (Regex.IsMatch(_in, @"^\x81"))
             {
                 Message = _in.Substring(0, 3);
 
@@ -152,7 +152,7 @@ namespace railway
             if (ResponseDetected == true)
                 return;
 
-            if (Regex.IsMatch(_in, @"^[\x40\x41\x42\x43\x44\x45\x46\x47\x48\x49\x4A\x4B\x4C\x4D\x4E\x4F]*"))
+            if (Regex.IsMatch(_in, @"^[\x40\x41\x42\x43\x44\x45\x46\x47\x48\x49\x4A\x4B\x4C\x4D\x4E\x4F]"))
             {
                 char c1 = _in[0];
 

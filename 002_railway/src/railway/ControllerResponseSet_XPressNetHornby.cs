@@ -33,7 +33,7 @@ namespace railway
                 if (ResponseDetected)
                 {
                     _excess = _in.Replace(this.Message, "");
-                    return ((_excess.Length == 0) ? ResponseDecodeStatus_ENUM.MessageDecodedSuccessfully : ResponseDecodeStatus_ENUM.MessageDecodedButExcessCharacters);
+                    return ((_excess.Length == 0) ? ResponseDecodeStatus_ENUM.ValidToken : ResponseDecodeStatus_ENUM.ValidTokenMoreRemains);
                 }
                 else
                 {
@@ -53,7 +53,7 @@ namespace railway
             if (ResponseDetected == true) return;
             if (Regex.IsMatch(_in, CommandResponse_XPressNet_Base.Response_Code_145))
             {
-                this.Message = "";
+                this.Message = CommandResponse_XPressNet_Base.Response_Code_145;
                 _tok = new Token("0", "K");
                 ResponseDetected = true;
             }
@@ -117,7 +117,7 @@ namespace railway
         private void DetectEmergencyStop(String _in, ref Token _tok)
         {
             if (ResponseDetected == true) return;
-            if (Regex.IsMatch(_in, "^" + (char)0x81 + "*"))
+            if (Regex.IsMatch(_in, "^" + (char)0x81))
             {
                 Message = _in.Substring(0, 3);
                 _tok = new Token("0", "#ESTOP");
@@ -129,7 +129,7 @@ namespace railway
         private void DetectFeedbackBroadcast(String _in, ref Token _tok)
         {
             if (ResponseDetected == true) return;
-            if (Regex.IsMatch(_in, "^[" + (char)0x40 + (char)0x41 + (char)0x42 + (char)0x43 + (char)0x44 + (char)0x45 + (char)0x46 + (char)0x47 + (char)0x48 + (char)0x49 + (char)0x4A + (char)0x4B + (char)0x4C + (char)0x4D + (char)0x4E + (char)0x4F + "]" + "*"))
+            if (Regex.IsMatch(_in, "^[" + (char)0x40 + (char)0x41 + (char)0x42 + (char)0x43 + (char)0x44 + (char)0x45 + (char)0x46 + (char)0x47 + (char)0x48 + (char)0x49 + (char)0x4A + (char)0x4B + (char)0x4C + (char)0x4D + (char)0x4E + (char)0x4F + "]"))
             {
                 char length = _in[0];
                 int len = length & 15;

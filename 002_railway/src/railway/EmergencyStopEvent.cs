@@ -92,7 +92,7 @@ namespace railway
                     {
                         // get the direction
                         var strDir = temp[2].ToUpper();
-                        var direction = (strDir.Equals("F") ? Direction.Forward : Direction.Backward);
+                        var direction = (strDir.Equals("F") ? Direction.Forward : Direction.Reverse);
 
                         // process only the appropriate engines
                         if (address > 0)

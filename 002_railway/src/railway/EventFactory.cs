@@ -1,5 +1,6 @@
 using System;
 using railway.Track_Diagram_Classes;
+using track_diagram;
 
 namespace railway
 {
@@ -84,7 +85,7 @@ namespace railway
             }
 			else if (LocoSelectedEvent.IsAppropriate(nextToken))
 			{
-				newEvent = new TrainIndicatorEvent(nextToken);
+				newEvent = new LocoSelectedEvent(nextToken);
 			}
             else if (FirmwareRequestEvent.IsAppropriate(nextToken))
             {

@@ -75,7 +75,7 @@ namespace railway
         {
             FastKey ret = null;
 
-            // FastKeyList must be assigned before lookup, because no constructor creates it.
+            // FastKeyList is created with the settings (PersistentStorage) and read back from train.xml.
             foreach (FastKey nextFK in FastKeyList)
             {
                 // The loop does not stop at a match, so if a number appears twice the last entry

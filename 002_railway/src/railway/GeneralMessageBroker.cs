@@ -21,7 +21,7 @@ namespace railway
         /// Every slot starts empty and is filled by its Register call; the Exists methods let
         /// callers test a slot before using it.
         /// </summary>
-        private railway.GUI.Routes.RoutePanel	    m_route_input_box	= null;
+        private railway.GUI.Routes.RouteBox	    m_route_input_box	= null;
         private railway.GUI.Common_Widgets.LogPane           m_log_pane	= null;
         private railway.GUI.Throttle.StatusDisplayTypeA    m_status_pane = null;
         private railway.GUI.Throttle.FunctionButtonPanelA    m_function_buttons = null;
@@ -59,7 +59,7 @@ namespace railway
 			return ( m_clock_container == null ) ? false : true;
 		}
 
-        public void RegisterRouteInputBox( RoutePanel _route_box )
+        public void RegisterRouteInputBox( RouteBox _route_box )
         {
             m_route_input_box = _route_box;
         }

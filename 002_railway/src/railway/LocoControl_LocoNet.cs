@@ -3,7 +3,6 @@ namespace railway
     using System;
     using System.Diagnostics;
     using railway.Magic_Routing;
-    using railway.persistence_classes.Train;
     using railway.Interfaces;
 
     /// <summary>

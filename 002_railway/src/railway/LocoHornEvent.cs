@@ -26,11 +26,9 @@ namespace railway
         {
             var x = "";
             x = loco.LocoAddress;
-            // The token from this constructor has no H, so IsAppropriate rejects it and Process
-            // sends nothing.
             x = x ?? "";
 
-            Token = x;
+            Token = x + "H";
         }
 
 

@@ -19,6 +19,4 @@ namespace railway
     public enum SoundVolumeEnum : int { Off, Soft, Medium, Loud }
 
     public enum SpeedoModeEnum : int { Mph, Kmh }
-
-    public enum ImageTypeEnum : int { DynamicTrackItem, PassiveTrackItem, General, BRDigitalClock, DxAnalogueClock }
 }

@@ -33,11 +33,11 @@ namespace railway
         {
             var x = "";
             x = loco.LocoAddress;
-            // The speed mode is written as A when it is 0 and B otherwise, matching how
+            // The speed mode is written as A for 128 steps and B for 28, matching how
             // SendSpeedData reads it back.
             x = x + "LS" + loco.LocoSpeed.AbsoluteSpeed;
             x = x + "/" + (loco.LocoSpeed.LocoDirection == 0 ? "F" : "R");
-            x = x + "/" + (loco.LocoSpeed.LocoSpeedMode == 0 ? "A" : "B");
+            x = x + "/" + (loco.LocoSpeed.LocoSpeedMode == SpeedMode.SpeedMode128 ? "A" : "B");
             Token = x;
         }
 
@@ -188,7 +188,7 @@ namespace railway
             // The speed text is passed on as written in the token.
             var operation = str_operation;
 
-            var direction = str_direction.Equals("F") ? Direction.Forward : Direction.Backward;
+            var direction = str_direction.Equals("F") ? Direction.Forward : Direction.Reverse;
             // Any mode text other than "A" picks 28 steps, and any direction other than "F" picks
             // backward.
             var speedMode = str_speed_mode.Equals("A") ? SpeedMode.SpeedMode128 : SpeedMode.SpeedMode28;

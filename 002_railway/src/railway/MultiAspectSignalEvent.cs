@@ -32,9 +32,8 @@ namespace railway
 		{
 			get
 			{
-				// Only the text before the first '/' is converted. A signal token has no '/', so
-				// "12S3" fails to convert and the catch returns 0.
-				string[] split = Token.Split(new char[1] { '/' });
+				// Only the text before the 'S' is converted, so "12S3" gives 12.
+				string[] split = Token.Split(new char[1] { 'S' });
 				try
 				{
 					return Convert.ToInt32(split[0]);
@@ -83,7 +82,7 @@ namespace railway
 				var aspect_index = elements[1];
 
 				var command = CommandSetFactory.CreateCommandSet(Globals.Data);
-				var entity_to_control = new NCE_Specific.ControllableEntity(elements[0]);
+				var entity_to_control = new NCE_Specific.ControllableEntity(elements[0], false);
 				var aspect = new SignalAspect(aspect_index);
 
 				// The event is recorded before the command goes out, so it is recorded even if
@@ -94,6 +93,7 @@ namespace railway
 				}
 
 				command.ChangeMultiAspectSignal(entity_to_control, aspect);
+				State = new DynamicState(aspect_index);
 				SequenceTrigger.CheckForAutoTriggers(this.State, entity_to_control);
 			}
 

@@ -70,6 +70,7 @@ namespace railway
             Controllers = new ControllerTypes();
             LocoFleet = new LocoFleet();
             SpeedDials = new FastKeys();
+            SpeedDials.FastKeyList = new System.Collections.Generic.List<FastKey>();
             SelectedLoco = null;
             MaxLocoRecalls = 5;
             GroupActiveLocos = false;

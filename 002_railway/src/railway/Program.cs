@@ -70,6 +70,7 @@ namespace railway
             #region TCP Comms
             // The TCP receiver is started before any form exists and is never stopped here.
             TcpComms.Start();
+            ThreadedEventQueue.CreateEventQueueThread();
             #endregion
 
             try

@@ -1,5 +1,4 @@
 using System;
-using track_diagram.TrackData;
 using railway.Interfaces;
 
 namespace railway

@@ -61,38 +61,11 @@ namespace railway
         public void Process(PersistentStorage store)
         {
             SetEventStateAsDeleted();
-            // A single stream id is shared by every event this sequence produces.
-            var SequenceStream = Guid.NewGuid();
 
             LogManager.SendVerboseLogMessage("\r\nSequence Event : " + Token);
 
             //write the sequence on the queue            
             ThreadedEventQueue.SendRouteSequenceToQueue(Token);
-
-            // The lookup here uses Token as given, while IsAppropriate looked up the uppercased
-            // name.
-            var sequence = store.Sequences.GetSequence(Token);
-            if (sequence != null) //must be a single name
-            {
-                var EventList = sequence.Parse();
-                if (EventList != null && EventList.Count > 0)
-                {
-                    //process each of the events it contains
-                    EventList.ForEach((nextEvent) =>
-                    {
-                        // The catch is per event, so one failing event does not stop the rest.
-                        try
-                        {
-                            nextEvent.StreamId = SequenceStream;
-                            nextEvent.ProcessInThread(store);
-                        }
-                        catch (Exception e)
-                        {
-                            LogManager.SendLogMessage(e.Message);
-                        }
-                    });
-                }
-            }
         }
 
         public void ProcessInThread(PersistentStorage store)

@@ -1,4 +1,3 @@
-using railway.DeviceControl;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,7 +5,6 @@ using railway.Interfaces;
 using System.Text.RegularExpressions;
 using track_diagram.GUI;
 using track_diagram;
-using track_diagram.TrackData;
 using track_diagram.persistence_classes;
 
 namespace railway

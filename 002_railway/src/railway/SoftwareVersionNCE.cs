@@ -6,7 +6,7 @@ namespace railway
     /// Version query for the NCE station; IsValid only means the request was sent, since no reply
     /// is read here.
     /// </summary>
-    public class SoftwareVersionNCE : ControllerInterface_XPressNet_Base, Interfaces.ISoftwareVersion
+    public class SoftwareVersionNCE : ControllerInterface_NCE_Base, Interfaces.ISoftwareVersion
     {
         #region Properties
         public string VersionString
@@ -30,10 +30,9 @@ namespace railway
             m_version_string = "";
         }
         /// <summary>
-        /// This Send hides the base virtual method instead of overriding it, so a call through a
-        /// base reference runs the base version.
+        /// Overrides the base Send, so a call through ISoftwareVersion or a base reference sends.
         /// </summary>
-        public void Send(PersistentStorage send)
+        public override bool Send(PersistentStorage send)
         {
             try
             {
@@ -51,6 +50,7 @@ namespace railway
                 m_version_string = "Not Available";
                 m_is_valid = false;
             }
+            return m_is_valid;
         }
         #endregion
     }

@@ -139,9 +139,9 @@ namespace railway
 		} // ProcessQueue
 
         /// <summary>
-        /// Hands a reply to the first queued event whose WaitingOnMessage occurs in the reply
-        /// token, e.g. waiting "3#LNSNR" matches reply "3#LNSNR5". Returns true only when a waiter
-        /// is found. Tokens are upper-cased, and Contains compares case-sensitively.
+        /// Hands a reply to the first queued event whose WaitingOnMessage begins the reply token,
+        /// e.g. waiting "3#LNSNR" matches reply "3#LNSNR5" but not "13#LNSNR5". Returns true only
+        /// when a waiter is found. Tokens are upper-cased, and StartsWith compares ordinally.
         /// </summary>
         public static bool CheckResponseWaiting ( IEvent currentEvent )
         {
@@ -152,7 +152,7 @@ namespace railway
                 {
                     // A using block with a null resource skips Dispose. A matched waiter is
                     // disposed after ResponseReceived returns.
-                    using (IEvent waitingevent = queue.Find(x => x.WaitingOnMessage != string.Empty && currentEvent.Token.Contains(x.WaitingOnMessage)))
+                    using (IEvent waitingevent = queue.Find(x => x.WaitingOnMessage != string.Empty && currentEvent.Token.StartsWith(x.WaitingOnMessage, StringComparison.Ordinal)))
                     {
                         if (waitingevent != null)
                         {

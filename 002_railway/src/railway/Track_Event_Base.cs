@@ -9,10 +9,6 @@ using railway.Exceptions;
 using System.Xml;
 using System.Xml.Serialization;
 using System.IO;
-using track_diagram.TrackData;
-using track_diagram.TrackItems;
-using TrackItems;
-using railway.Operate;
 
 namespace railway
 {

@@ -296,7 +296,6 @@ namespace railway
                 break;
 
               // Bytes of an incomplete message are discarded, not kept for the next receive event.
-              case railway.Interfaces.ResponseDecodeStatus_ENUM.NotEnoughBytes:
               default:
                 response = "";
                 break;

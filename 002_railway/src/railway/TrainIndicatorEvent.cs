@@ -1,18 +1,13 @@
 using System;
 using System.Diagnostics;
 using track_diagram.GUI;
-using track_diagram.TrackData;
 using track_diagram.persistence_classes;
 using track_diagram;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using railway.NCE_Specific;
 using railway.Interfaces;
-using railway.DeviceControl;
-using railway.Messaging;
 
-using track_diagram.OperationalEventArgTypes;
-using track_diagram.VisualElements;
 
 namespace railway
 {
@@ -70,7 +65,7 @@ namespace railway
                throw new Exception("TrainIndicatorEvent event must have 5 parts");
             }
 
-            IControllableEntity address = new ControllableEntity(parts[0]);
+            IControllableEntity address = new NCE_Specific.ControllableEntity(parts[0]);
 
             Address = address.Address1CodeAsInt;
             // C and M both create an indicator, and D removes every indicator for the loco. Any

@@ -1,6 +1,5 @@
 using System;
 using System.Resources;
-using track_diagram.TrackData;
 using System.Reflection;
 using track_diagram;
 using System.Drawing;

@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 using track_diagram.Interfaces;
 using System.Drawing.Drawing2D;
 using railway.Interfaces;
-using RailwayUtilities;
 
 namespace track_diagram
 {

@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 
 using track_diagram.GUI;
-using track_diagram.GUI.Track_Diagram;
-using railway.Diagram_Elements;
-using TrackData.LayoutObjects;
 
 namespace track_diagram
 {
@@ -325,10 +322,4 @@ namespace track_diagram
 		}
 	}
 
-	//delegates
-	public delegate void ChangeModeHandler (DesignerView CurrentEditor);
-	/// <summary>
-	/// Both events pass the raising view as their only argument.
-	/// </summary>
-	public delegate void DimensionsChangedHandler (DesignerView CurrentEditor);
 }

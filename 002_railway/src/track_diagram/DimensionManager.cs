@@ -1,5 +1,4 @@
 using System.Drawing;
-using railway.Primitives;
 using System.Xml.Serialization;
 
 namespace track_diagram

@@ -14,7 +14,7 @@ namespace track_diagram
     /// </summary>
     public enum P_TypeEnum
     {
-      Straight, Diag, Curve, SharpCurve, Buffer, Platform, PlatformEnd, Turnout, DoubleSlip, CrossOver, UniStraight, Bridge, Bridge2, BufferDiag
+      Straight, Diag, Curve, SharpCurve, Buffer, Platform, PlatformEnd, Turnout, DoubleSlip, CrossOver, UniStraight, Bridge, Bridge2, BufferDiag, Nothing
     }
     #endregion
 

@@ -215,7 +215,7 @@ namespace track_diagram
 
         /// <summary>
         /// The walk follows neighbours in both directions and stops at any item whose block type is
-        /// not NoneBlock. The Contains check is what stops the recursion from looping on a closed
+        /// not BlockElement. The Contains check is what stops the recursion from looping on a closed
         /// circuit.
         /// </summary>
         public bool PopulateTrackItems_SignallingBlock(track_diagram.GUI.BaseTrackGUIElement _startItem)
@@ -225,9 +225,8 @@ namespace track_diagram
 
             try
             {
-                // The start item is added without a Contains check, and each neighbour is added
-                // here and again when the recursive call starts, so the collection can hold an
-                // item more than once.
+                // Each item is added once, when its own call starts; the Contains checks below keep
+                // a neighbour from being walked again.
                 BlockTrackItems.AddTrackItemToEnd(_startItem);
 
                 // if this item has open entry / exit points
@@ -237,20 +236,18 @@ namespace track_diagram
                     {
                         {
                             track_diagram.GUI.BaseTrackGUIElement previousGuiElement = _startItem.PreviousTrackElement(nextEntryExit);
-                            if (previousGuiElement != null && previousGuiElement.PersistentTrackItem.TrackItemType.BlockType == railway.PointsType.BlockTypeEnum.NoneBlock
+                            if (previousGuiElement != null && previousGuiElement.PersistentTrackItem.TrackItemType.BlockType == track_diagram.BlockTypeEnum.BlockElement
                                 && !BlockTrackItems.Contains(previousGuiElement))
                             {
-                                BlockTrackItems.AddTrackItemToEnd(previousGuiElement);
                                 PopulateTrackItems_SignallingBlock(previousGuiElement);
                             }
                         }
 
                         {
                             track_diagram.GUI.BaseTrackGUIElement nextGuiElement = _startItem.NextTrackElement(nextEntryExit);
-                            if (nextGuiElement != null && nextGuiElement.PersistentTrackItem.TrackItemType.BlockType == railway.PointsType.BlockTypeEnum.NoneBlock
+                            if (nextGuiElement != null && nextGuiElement.PersistentTrackItem.TrackItemType.BlockType == track_diagram.BlockTypeEnum.BlockElement
                                 && !BlockTrackItems.Contains(nextGuiElement))
                             {
-                                BlockTrackItems.AddTrackItemToEnd(nextGuiElement);
                                 PopulateTrackItems_SignallingBlock(nextGuiElement);
                             }
                         }

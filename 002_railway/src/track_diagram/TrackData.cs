@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 using track_diagram.persistence_classes;
 using track_diagram.GUI;
-using track_diagram.toolbox.SignalTower;
 using railway.Track_Diagram_Classes;
 
 namespace track_diagram

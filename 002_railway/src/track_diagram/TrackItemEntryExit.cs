@@ -50,17 +50,19 @@ namespace track_diagram
             ExitPoint = _item.ExitPoint;
             Description = _item.Description;
 
-            State1 = _item.State1.Clone();
-            State2 = _item.State2.Clone();
+            // The fields are written directly: the setters would mark the states as in use, and
+            // the getters hand out copies.
+            m_state_1 = _item.State1.Clone();
+            m_state_2 = _item.State2.Clone();
 
-            State1.BeingUsed = _item.State1.BeingUsed;
-            State2.BeingUsed = _item.State2.BeingUsed;
+            m_state_1.BeingUsed = _item.State1.BeingUsed;
+            m_state_2.BeingUsed = _item.State2.BeingUsed;
 
-            State1.Value = _item.State1.Value;
-            State2.Value = _item.State2.Value;
+            m_state_1.Value = _item.State1.Value;
+            m_state_2.Value = _item.State2.Value;
 
-            State1.MaxValue = _item.State1.MaxValue;
-            State2.MaxValue = _item.State2.MaxValue;            
+            m_state_1.MaxValue = _item.State1.MaxValue;
+            m_state_2.MaxValue = _item.State2.MaxValue;            
         }
 
         /// <summary>

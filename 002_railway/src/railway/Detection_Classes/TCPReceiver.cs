@@ -84,13 +84,16 @@ namespace railway.Detection_Classes
                      // Translate data bytes to a ASCII string.
                      data = System.Text.Encoding.ASCII.GetString(bytes, 0, i);
 
-                     // Each read of up to 256 bytes is handled on its own. A chunk counts only if
-                     // it starts with ">>", and every ">>" in it is removed before the rest goes
-                     // to the factory as one command.
-                     if (data.StartsWith(">>"))
+                     // Each read of up to 256 bytes is handled on its own, line by line. A line
+                     // counts only if it starts with ">>", and every ">>" in it is removed before
+                     // the rest goes to the factory as one command.
+                     foreach (string line in data.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
                      {
-                        string cmd = data.Replace(">>", "");
-                        ProcessInboundEvent(cmd);
+                        if (line.StartsWith(">>"))
+                        {
+                           string cmd = line.Replace(">>", "");
+                           ProcessInboundEvent(cmd);
+                        }
                      }
                   }
                }

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO.Ports;
 using System.Windows.Forms;
-using CommunicationEL;
 
 using railway.GUI.Throttle;
 

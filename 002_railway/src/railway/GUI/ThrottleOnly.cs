@@ -13,6 +13,8 @@ namespace railway.GUI
     public class ThrottleOnly : System.Windows.Forms.Form
 	{
 
+        static Globals m_globals = new Globals();
+
         private System.Windows.Forms.Panel console;
         private railway.GUI.Throttle.FunctionButtonPanelA functionButtonPanelA1;
         private railway.GUI.Throttle.StatusDisplayTypeA statusDisplayTypeA1;
@@ -36,6 +38,8 @@ namespace railway.GUI
       public ThrottleOnly()
       {
           try {
+              Globals.Data = Globals.Data.Load();
+
               //Do much stuff
               InitializeComponent();
 

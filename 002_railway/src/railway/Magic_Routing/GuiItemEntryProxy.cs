@@ -1,6 +1,5 @@
 namespace railway.Magic_Routing 
 {
-    using SystemColors = track_diagram.SystemColors;
     using GUI = track_diagram.GUI;
 
 

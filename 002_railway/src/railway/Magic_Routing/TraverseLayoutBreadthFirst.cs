@@ -160,7 +160,10 @@ namespace railway.Magic_Routing
                             if (prevELementsTestOK)
                             {
                                 GUI.BaseTrackGUIElement destItem = searchItem.NextTrackElement(sourceEntry, false);
-                                if (destItem != null && destItem.HasBeenExaminedID != currentSearchID)
+                                // Only a piece with an entry, in any of its states, that meets this
+                                // exit is taken, so the end is found along joined track only.
+                                if (destItem != null && destItem.HasBeenExaminedID != currentSearchID &&
+                                    searchItem.Ajoined_FromExit(sourceEntry, destItem, false))
                                 {
                                     // An item already queued or already examined keeps its first
                                     // predecessor. That first one lies on the fewest steps, which

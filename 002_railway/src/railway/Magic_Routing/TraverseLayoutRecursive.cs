@@ -2,21 +2,10 @@ namespace railway.Magic_Routing
 {
     using System;
 
-    using SystemColors = track_diagram.SystemColors;
     using GUI = track_diagram.GUI;
     using TrackItemEntryExit = track_diagram.TrackItemEntryExit;
-    using TrackSegment = track_diagram.GUI.TrackSegment;
-    using Track = track_diagram.GUI.Track;
-    using TrackLine = track_diagram.GUI.TrackLine;
-    using TrackCurve = track_diagram.GUI.TrackCurve;
-    using TrackTurnout = track_diagram.GUI.TrackTurnout;
-    using TrackTurnoutLeft = track_diagram.GUI.TrackTurnout;
-    using TrackTurnoutRight = track_diagram.GUI.TrackTurnout;
-    using TrackTurnoutCrossing = track_diagram.GUI.TrackTurnout;
 
-    using TrackElement = track_diagram.GUI.PassableTrackElement;
     using TrackItemCollection = track_diagram.TrackItemCollection;
-    using Visibility = track_diagram.SystemColors.VisibilityType;
     using System.Diagnostics;
     using track_diagram;
     using RouteLink = track_diagram.RouteLink;
@@ -85,16 +74,12 @@ namespace railway.Magic_Routing
                         // collected is never walked again, which ends the search on loops.
                         if (priorTrack != null && !BlockTrackItems.Contains(priorTrack))
                         {
-
-                            BlockTrackItems.AddTrackItemToEnd(priorTrack);
                             TransverseLayout_Recursive(priorTrack);
                         }
 
                         GUI.BaseTrackGUIElement nextTrack = _startItem.NextTrackElement(nextEntryExit);
                         if (nextTrack != null && !BlockTrackItems.Contains(nextTrack))
                         {
-                        
-                            BlockTrackItems.AddTrackItemToEnd(nextTrack);
                             TransverseLayout_Recursive(nextTrack);
                         }
                        

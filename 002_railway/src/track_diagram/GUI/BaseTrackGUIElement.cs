@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using PluginMessages;
 using track_diagram.persistence_classes;
 using railway;
 

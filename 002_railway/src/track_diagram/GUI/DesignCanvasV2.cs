@@ -57,8 +57,7 @@ namespace track_diagram.GUI
                 if (this.Controls[i].Name.Equals("imgHighlight") ||
                     this.Controls[i].Name.Equals("panelControl1")) {
                 }
-                else if ((this.Controls[i] is DynamicTrackElement) ||
-                         (this.Controls[i] is PassiveTrackElement)) {
+                else if (this.Controls[i] is BaseTrackGUIElement) {
                     // Dispose takes the control out of this.Controls, which shifts the later
                     // indices. This is why the loop counts down. The highlight and panel are
                     // matched by name and kept. Controls of any other type are left in place.

@@ -873,9 +873,13 @@ namespace track_diagram.GUI
             string retToken = "";
 
             // The incoming object is stored only when there is no current state; otherwise just
-            // its Value is copied, so UplineAddr and commands stay with the existing state.
-            if (State1 == null) State1 = _state;
-            else State1.Value = _state.Value;
+            // its Value is copied, so UplineAddr and commands stay with the existing state. A
+            // request for the command string only leaves the stored state as it is.
+            if (_mode != ChangeStateMode.ReturnCommandString)
+            {
+                if (State1 == null) State1 = _state;
+                else State1.Value = _state.Value;
+            }
 
             DynamicTrackItemType itemType = (PersistentTrackItem.TrackItemType as DynamicTrackItemType);
             PersistentDynamicTrackItem persItemType = PersistentTrackItem as PersistentDynamicTrackItem;
@@ -904,7 +908,7 @@ namespace track_diagram.GUI
 
             if (_mode == ChangeStateMode.ReturnCommandString)
             {
-                TrackEvent trkEvent = CreateTrackEvent(persItemType.Address1CodeAsInt, State1, itemType.Value, false);
+                TrackEvent trkEvent = CreateTrackEvent(persItemType.Address1CodeAsInt, _state, itemType.Value, false);
                 // trkEvent is null for address 0, for toggles and for unknown types, so this line
                 // throws in those cases.
                 retToken = trkEvent.Token;
@@ -925,8 +929,11 @@ namespace track_diagram.GUI
         {
             string retToken = "";
 
-            if (State2 == null) State2 = _state;
-            else State2.Value = _state.Value;
+            if (_mode != ChangeStateMode.ReturnCommandString)
+            {
+                if (State2 == null) State2 = _state;
+                else State2.Value = _state.Value;
+            }
 
 
             DynamicTrackItemType itemType = (PersistentTrackItem.TrackItemType as DynamicTrackItemType);
@@ -956,7 +963,7 @@ namespace track_diagram.GUI
 
             if (_mode == ChangeStateMode.ReturnCommandString)
             {
-                TrackEvent trkEvent = CreateTrackEvent(persItemType.Address2CodeAsInt, State2, itemType.Value,false);
+                TrackEvent trkEvent = CreateTrackEvent(persItemType.Address2CodeAsInt, _state, itemType.Value,false);
                 retToken = trkEvent.Token;
             }
 

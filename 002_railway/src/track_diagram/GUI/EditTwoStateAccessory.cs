@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using track_diagram;
 using track_diagram.Interfaces;
-using track_diagram.Properties;
 using track_diagram.persistence_classes;
 using railway.GUI.Common_Widgets;
 using railway.GUI;
@@ -143,6 +142,17 @@ namespace track_diagram.GUI
             dllModeDcc1.Text = AccessoryMode1 != null ? AccessoryMode1.ToString() : AccessoryMode.Default.ToString();
             dllModeDcc2.Text = AccessoryMode2 != null ? AccessoryMode2.ToString() : AccessoryMode.Default.ToString();
 
+        }
+
+        /// <summary>
+        /// For the one-address panels built on this one: the second row is hidden, and Store
+        /// writes back the second address and flip the panel was given.
+        /// </summary>
+        protected void HideSecondAddress()
+        {
+            txtAddress2.Visible = false;
+            tbxFlip2.Visible = false;
+            dllModeDcc2.Visible = false;
         }
 
         /**

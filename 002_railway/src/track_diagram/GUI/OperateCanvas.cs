@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using railway;
 using railway.Interfaces;
-using railway.TrackElements;
 
 namespace track_diagram.GUI
 {

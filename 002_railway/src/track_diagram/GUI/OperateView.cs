@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using track_diagram.GUI;
-using track_diagram.GUI.Track_Diagram;
 
 namespace track_diagram.GUI
 {

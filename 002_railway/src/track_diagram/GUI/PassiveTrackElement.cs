@@ -8,7 +8,6 @@ using railway.Magic_Routing;
 using System.Diagnostics;
 using System.Drawing.Drawing2D;
 
-using track_diagram.Menus;
 using railway.GUI.Common_Widgets;
 
 namespace track_diagram.GUI

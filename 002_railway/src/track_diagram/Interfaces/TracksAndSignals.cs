@@ -27,6 +27,8 @@ namespace track_diagram.Interfaces
 }
 namespace track_diagram.GUI
 {
+    public interface IGraphicalTrackDiagramItem { }
+
     /// <summary>
     /// Adding an element passes both the element and its panel coordinates; deleting needs the
     /// element alone.

@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using track_diagram.GUI;
-using track_diagram.Logging;
-using track_diagram.toolbox.FramedUserDefinedStation;
 using railway.Interfaces;
 using System.Collections.Generic;
 using railway.Track_Diagram_Classes;

@@ -6,8 +6,6 @@ using System.Diagnostics;
 using System.Resources;
 using System.Reflection;
 
-using railway.D3;
-using railway.Time_Machinations;
 
 namespace railway.GUI.Clock
 {

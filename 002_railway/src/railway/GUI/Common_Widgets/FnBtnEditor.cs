@@ -88,6 +88,9 @@ namespace railway.GUI.Common_Widgets
                     if ( f != null && f.FunctionLabel != txtFnLegend.Text )
                         {
                         f.FunctionLabel = txtFnLegend.Text;
+                        // The throttle redraws a loco's function buttons when the loco reports a
+                        // change, so the new label shows there too.
+                        Loco.NotifyChanged ();
                         // Each changed keystroke saves all program data at once; there is no
                         // separate save step.
                         Globals.Data.Store ();
@@ -137,7 +140,8 @@ namespace railway.GUI.Common_Widgets
             this.lblLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
             this.lblLabel.Location = new System.Drawing.Point(1, 4);
             this.lblLabel.Name = "lblLabel";
-            this.lblLabel.Size = new System.Drawing.Size(31, 13);
+            // Mono draws no text in a label lower than the font's line height (13 pixels is too low).
+            this.lblLabel.Size = new System.Drawing.Size(31, 15);
             this.lblLabel.TabIndex = 1;
             // 
             // FnBtnEditor

@@ -505,7 +505,7 @@ namespace railway.GUI.Common_Widgets
             {
                 // Mark point of stop (must be before StopRecording, which takes from the QueueBuilder; this takes from the Data Classes)
                 IEvent ee = new EndRecordingEvent();
-                ee.ProcessInThread(Globals.Data);
+                ee.Process(Globals.Data);
 
                 RecPlayOverallStatus = RecPlayStatusEnum.RecordPending;
 
@@ -550,13 +550,9 @@ namespace railway.GUI.Common_Widgets
 
         private void CreatePbrSession(string _fileName)
         {
-            PbrSession = new PlayBackRecorder(this, Program.MessageBroker.GetOperateView());
-            PbrSession.CurrentMode = PlayBackRecorder.Mode.Neither;
-            // LoadRecording clears this session and creates its own Play-mode one, so afterwards
-            // PbrSession refers to that new session.
+            // LoadRecording clears any session and creates, launches and registers its own
+            // Play-mode one, so afterwards PbrSession refers to that new session.
             LoadRecording(_fileName);
-            ThreadPool.QueueUserWorkItem(PlayBackRecorder.LaunchPlayback, PbrSession);
-            Program.MessageBroker.RegisterPlaybackRecorder(PbrSession);
         }
 
         private void SetFileboxForInput(bool _status)
@@ -778,7 +774,6 @@ namespace railway.GUI.Common_Widgets
                         // pending.
                         RecPlayOverallStatus = RecPlayStatusEnum.Ready;
                         ddlLoadSaveFileName.Text = "";
-                        PbrSession = null;
                         m_selected_file = "";
                         Refresh();
 

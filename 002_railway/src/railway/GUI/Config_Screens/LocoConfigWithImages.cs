@@ -60,8 +60,9 @@ namespace railway.GUI.Config_Screens
 			try
 			{
 				// Child controls are disposed before Clear, because Clear only detaches them and
-				// would leave their handles alive on every rebuild.
-				foreach (ConfigLocoAndImage control in localPanel.Controls)
+				// would leave their handles alive on every rebuild. Disposing one removes it from the
+				// panel, so a copy of the list is walked.
+				foreach (ConfigLocoAndImage control in new System.Collections.ArrayList(localPanel.Controls))
 					control.Dispose();
 				localPanel.Controls.Clear();
 

@@ -71,6 +71,8 @@ namespace railway.GUI.Routes
             // Added last so it lands after the buttons; with GrowStyle AddColumns it may open a
             // new column beyond the computed width.
             buttonTable.Controls.Add(rb);
+            // The fast keys send their sequences through the route box registered here
+            Program.MessageBroker.RegisterRouteInputBox(rb);
         }
 
         public void RefreshFastkeyButtons()

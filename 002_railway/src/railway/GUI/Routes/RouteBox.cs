@@ -51,6 +51,14 @@ namespace railway.GUI.Routes
             }
         }
 
+        /// <summary>
+        /// Queues a route or sequence passed in from elsewhere (a fast key) as the Enter key does.
+        /// </summary>
+        public void SendRouteMessage(string _message)
+        {
+            ThreadedEventQueue.SendRouteSequenceToQueue(_message);
+        }
+
         private void simpleButton1_Click(object sender, EventArgs e)
         {
             // The text goes to the queue as typed, before the box is cleared.

@@ -14,8 +14,6 @@ using System.Diagnostics;
 using System.Threading;
 using System.ComponentModel;
 
-using railway.RailwayDataManagement;
-using railway.GUI.Forms;
 
 namespace railway.GUI.Speedo
 {
@@ -64,7 +62,7 @@ namespace railway.GUI.Speedo
             {
                 if (m_track_item != null)
                 {
-                    GUI.Forms.Locomotive loco = null;
+                    Locomotive loco = null;
                     // An address code of 0 means follow Globals.Data.SelectedLoco; 0 is returned
                     // when there is no track item or no selected loco address.
                     if (m_track_item.Address1CodeAsInt == 0)
@@ -107,9 +105,9 @@ namespace railway.GUI.Speedo
         private int m_interval = 50;
         private int m_persistent_data_changed = -1;
         private int m_prev_assigned_loco = -1;
-        private railway.track_diagram.persistence_classes.PersistentTrackItemBase m_track_item = null;
+        private track_diagram.persistence_classes.PersistentTrackItemBase m_track_item = null;
 
-        public railway.track_diagram.persistence_classes.PersistentTrackItemBase AssociatedSpeedoTrackItem
+        public track_diagram.persistence_classes.PersistentTrackItemBase AssociatedSpeedoTrackItem
         {
             get { return m_track_item; }
             set { m_track_item = value; }
@@ -131,7 +129,7 @@ namespace railway.GUI.Speedo
                 // Use the Speed Sensor
                 if(!DesignMode && CurrentLocoAddress > 0)
                 {
-                    GUI.Forms.Locomotive loco = Globals.Data.LocoFleet.GetLocoByAddress(CurrentLocoAddress.ToString());
+                    Locomotive loco = Globals.Data.LocoFleet.GetLocoByAddress(CurrentLocoAddress.ToString());
                     int speed_int = loco == null || loco.LocoSpeed == null ? 0 : loco.LocoSpeed.SpeedMphKmh();
                     // Moving average keeping 15/16 of the old value: at a steady 32 from 0 the
                     // reading goes 2.0, then 3.875, and so on.
@@ -180,7 +178,7 @@ namespace railway.GUI.Speedo
             {
                 if (CurrentLocoAddress != 0)
                 {
-                    GUI.Forms.Locomotive loco = Globals.Data.LocoFleet.GetLocoByAddress(CurrentLocoAddress.ToString());
+                    Locomotive loco = Globals.Data.LocoFleet.GetLocoByAddress(CurrentLocoAddress.ToString());
                     // Pad then cut to exactly 7 characters to fill the 7-digit display: short
                     // names are blank-filled, long ones truncated.
                     digitalGauge1.Text = (loco.LocoDescription + "       ").Substring(0, 7);
@@ -202,7 +200,7 @@ namespace railway.GUI.Speedo
         {
             if (CurrentLocoAddress != 0)
             {
-                GUI.Forms.Locomotive loco = Globals.Data.LocoFleet.GetLocoByAddress(CurrentLocoAddress.ToString());
+                Locomotive loco = Globals.Data.LocoFleet.GetLocoByAddress(CurrentLocoAddress.ToString());
                 // The legends and the base redraw run only when HasChanged reports true for the
                 // token kept in m_persistent_data_changed.
                 if (loco.HasChanged(ref m_persistent_data_changed))

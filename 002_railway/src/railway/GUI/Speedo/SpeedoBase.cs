@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 
 
-using railway.GUI.Forms;
 
 namespace railway.GUI.Speedo
 {

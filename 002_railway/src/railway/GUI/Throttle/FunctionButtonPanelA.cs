@@ -3,7 +3,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using LCD.Common;
 
 namespace railway.GUI.Throttle
 {

@@ -3,12 +3,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using railway.Locomotives;
-using railway.Locomotives.Throttle;
-using railway.RailwayControllers;
 using railway.GUI.Common_Widgets;
-using railway.Common;
-using railway.RailwayPrimatives.Events;
 
 namespace railway.GUI.Throttle
 {

@@ -168,7 +168,7 @@ namespace railway.GUI.Throttle
                         // Posts to the UI thread without waiting, so the worker never blocks on
                         // the form. InvokeRequired is false until the control has a handle, so
                         // nothing is posted before the control is created.
-                        this.BeginInvoke(m_update_display_delegate, new object[] { FunctionUpdateMessageEnum.All });
+                        this.BeginInvoke(m_update_display_delegate, new object[] { StatusUpdateMessageEnum.All });
                     }
                 }
                 catch

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using railway.Properties;
-using LayoutCommon;
 
 namespace railway.GUI.Throttle
 {
@@ -198,7 +197,7 @@ namespace railway.GUI.Throttle
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Silver;
             this.BackgroundImage = railway.Properties.Resources.BrushedAli;
-            this.Controls.Add(this.statusDisplayTypeA2);
+            this.Controls.Add(this.statusDisplayTypeA1);
             this.Controls.Add(this.emergencyStop1);
             this.Controls.Add(this.locoSelector1);
             this.Controls.Add(this.functionButtonPanelA1);

@@ -13,7 +13,7 @@ namespace railway.GUI
     /// Main form: loads settings and track data, checks the licence, sizes itself to the layout and
     /// stores both data sets on close.
     /// </summary>
-    public class ThrottleAndDiagram : Form
+    public class DxThrottleAndDiagram : Form
     {
         static Globals m_globals = new Globals();
         static TrackData m_track_data = new TrackData();
@@ -31,7 +31,7 @@ namespace railway.GUI
         private railway.GUI.Config_Screens.HelpPanel helpPanel1;
         private IContainer components = null;
 
-        public ThrottleAndDiagram()
+        public DxThrottleAndDiagram()
         {
             // Starting layout evaluations
             LayoutTime layout_time = new LayoutTime(1);

@@ -1,0 +1,80 @@
+// Stand-in for DevExpress.XtraEditors.Controls (not available here): BorderStyles,
+// ButtonPredefines, EditorButton with its collection, and TextEditStyles, written from the
+// program's callers. Editor buttons are held: the Windows Forms combo box draws its own arrow.
+using System.Collections.ObjectModel;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum BorderStyles
+    {
+        Default,
+        NoBorder,
+        Simple,
+        Flat,
+        HotFlat,
+        UltraFlat,
+        Style3D,
+        Office2003
+    }
+
+    public enum ButtonPredefines
+    {
+        Glyph,
+        Close,
+        Right,
+        Left,
+        Up,
+        Down,
+        Ellipsis,
+        Combo,
+        OK,
+        Plus,
+        Minus,
+        Redo,
+        Undo,
+        Delete,
+        Search,
+        Clear
+    }
+
+    /// <summary>How the text part of an editor takes typing.</summary>
+    public enum TextEditStyles
+    {
+        /// <summary>Text can be typed.</summary>
+        Standard,
+        /// <summary>Text cannot be typed; a value is picked from the list.</summary>
+        DisableTextEditor,
+        /// <summary>Only the buttons are shown.</summary>
+        HideTextEditor
+    }
+
+    /// <summary>A button shown inside an editor: held.</summary>
+    public class EditorButton
+    {
+        public EditorButton()
+            : this(ButtonPredefines.Ellipsis)
+        {
+        }
+
+        public EditorButton(ButtonPredefines kind)
+        {
+            Kind = kind;
+            Visible = true;
+        }
+
+        public ButtonPredefines Kind { get; set; }
+
+        public bool Visible { get; set; }
+    }
+
+    public class EditorButtonCollection : Collection<EditorButton>
+    {
+        public void AddRange(EditorButton[] buttons)
+        {
+            if (buttons == null)
+                return;
+            foreach (EditorButton button in buttons)
+                Add(button);
+        }
+    }
+}
