@@ -27,6 +27,7 @@ namespace tests
     /// notes each event as it goes to the command set. There is no serial port here: the verbose
     /// flag keeps the port failure in the log instead of a dialog.
     /// </summary>
+    [Collection("Globals.Data")]
     public class DefaultWindowTests : IDisposable
     {
         private static GeneralMessageBroker Broker =>
@@ -73,7 +74,7 @@ namespace tests
         [Fact]
         public void RecordedSessionPlaysBackTheSameCommandsInOrderAfterStoreAndLoad()
         {
-            string[] session = { "3LS40/F/A", "3F1/Y", "12/2" };
+            string[] session = { "3LS40/F/A", "7F1/Y", "12/2" };
             PlayBackRecorder recorder = Listen();
             foreach (string token in session)
                 EventFactory.CreateEvent(token).ProcessInThread(Globals.Data);

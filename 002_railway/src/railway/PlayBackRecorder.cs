@@ -35,6 +35,7 @@ namespace railway
 
         public Mode CurrentMode { get; set; }
         public bool IsPaused { get { return m_paused; } }
+        // the state as the first record strip (RecordControls) asks for it
         public bool IsRecording { get { return CurrentMode == Mode.Record; } }
         public bool IsPlaying { get { return CurrentMode == Mode.Play; } }
         public bool IsNeitherPlayNorRecord { get { return CurrentMode == Mode.Neither; } }

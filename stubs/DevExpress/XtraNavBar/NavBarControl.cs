@@ -299,6 +299,7 @@ namespace DevExpress.XtraNavBar
                     continue;
                 Button header = new Button();
                 header.Text = group.Caption;
+                header.UseMnemonic = false;
                 header.TextAlign = ContentAlignment.MiddleLeft;
                 header.FlatStyle = FlatStyle.Flat;
                 header.BackColor = SystemColors.ControlLight;
