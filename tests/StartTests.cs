@@ -60,6 +60,12 @@ namespace tests
             }
         }
 
+        public StartTests()
+        {
+            // Each window starts from no stored settings, as on a new machine.
+            TestConfigFolder.Run();
+        }
+
         [Fact]
         public void LicenceDialogShowsTheKeysOwnMessagesAndActivatesNothingOnAWrongEntry()
         {
