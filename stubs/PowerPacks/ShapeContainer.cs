@@ -128,16 +128,6 @@ namespace Microsoft.VisualBasic.PowerPacks
             m_owner.Invalidate();
         }
 
-        protected override void SetItem(int index, Shape item)
-        {
-            if (this[index] != null)
-                this[index].OwnerContainer = null;
-            base.SetItem(index, item);
-            if (item != null)
-                item.OwnerContainer = m_owner;
-            m_owner.Invalidate();
-        }
-
         protected override void RemoveItem(int index)
         {
             if (this[index] != null)

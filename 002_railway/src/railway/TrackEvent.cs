@@ -180,7 +180,7 @@ namespace railway
 						if (track_item == null)
 						{
 							//we have no track item so this must have come from the 'Track Module'
-							// with no state the flags above keep their defaults, so the code itself picks the state
+							// With no State the flags above keep their defaults, so selector1 itself picks the state.
 							String str1 = (State == null) ? selector1 : (selector_1required==true?"1":"2");
 							AccessoryMode mode = new AccessoryMode(AccessoryMode.AccessoryModesEnum.Default);
 							command.ChangeAccessoryState(entity, mode, (BinaryState)(str1.Equals("2") ? (int)BinaryState.ON : (int)BinaryState.OFF), BinaryState.OFF);

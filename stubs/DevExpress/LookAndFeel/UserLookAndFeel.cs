@@ -7,11 +7,7 @@ namespace DevExpress.LookAndFeel
 {
     public enum LookAndFeelStyle
     {
-        Flat,
-        UltraFlat,
-        Style3D,
         Office2003,
-        WindowsXP,
         Skin
     }
 
@@ -44,10 +40,6 @@ namespace DevExpress.LookAndFeel
     /// <summary>Component through which a form sets the program-wide look and feel.</summary>
     public class DefaultLookAndFeel : Component
     {
-        public DefaultLookAndFeel()
-        {
-        }
-
         public DefaultLookAndFeel(IContainer container)
         {
             if (container != null)

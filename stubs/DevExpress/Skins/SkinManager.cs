@@ -15,12 +15,6 @@ namespace DevExpress.Skins
             get { return defaultManager; }
         }
 
-        /// <summary>Assemblies registered so far, in the order of registration.</summary>
-        public IList<Assembly> RegisteredAssemblies
-        {
-            get { return assemblies.AsReadOnly(); }
-        }
-
         public void RegisterAssembly(Assembly assembly)
         {
             if (assembly != null && !assemblies.Contains(assembly))

@@ -12,9 +12,7 @@ namespace DevExpress.Utils
     public enum HorzAlignment
     {
         Default,
-        Near,
         Center,
-        Far
     }
 
     /// <summary>Which of an appearance's values are in use.</summary>
@@ -158,12 +156,10 @@ namespace DevExpress.Utils
             if (textBox != null)
             {
                 textBox.TextAlign = alignment == HorzAlignment.Center ? HorizontalAlignment.Center
-                    : alignment == HorzAlignment.Far ? HorizontalAlignment.Right
                     : HorizontalAlignment.Left;
                 return;
             }
             ContentAlignment content = alignment == HorzAlignment.Center ? ContentAlignment.MiddleCenter
-                : alignment == HorzAlignment.Far ? ContentAlignment.MiddleRight
                 : ContentAlignment.MiddleLeft;
             Label label = control as Label;
             if (label != null)

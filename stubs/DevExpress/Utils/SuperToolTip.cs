@@ -11,16 +11,7 @@ namespace DevExpress.Utils
 {
     public enum ToolTipIconType
     {
-        None,
-        Application,
-        Asterisk,
-        Error,
-        Exclamation,
         Hand,
-        Information,
-        Question,
-        Warning,
-        WindLogo
     }
 
     /// <summary>One line of a SuperToolTip.</summary>

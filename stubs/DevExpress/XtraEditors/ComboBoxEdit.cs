@@ -1,7 +1,7 @@
 // Stand-in for DevExpress.XtraEditors.ComboBoxEdit (not available here), written from the
 // program's callers: a Windows Forms ComboBox whose Properties (Items, TextEditStyle, Appearance)
-// are the combo box's own; EditValue is the selected item or else the text; SuperTip is shown as
-// its tool tip.
+// are the combo box's own; setting EditValue selects an equal item or else shows it as text;
+// SuperTip is shown as its tool tip.
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -13,7 +13,6 @@ namespace DevExpress.XtraEditors
     public class ComboBoxEdit : ComboBox
     {
         private readonly RepositoryItemComboBox properties;
-        private object editValue;
         private SuperToolTip superTip;
         private ToolTip superTipView;
 
@@ -30,22 +29,11 @@ namespace DevExpress.XtraEditors
 
         /// <summary>
         /// The edited value: setting it selects an equal item, or else shows the value as text.
-        /// Reading it gives the selected item, the value last set while the text still shows it,
-        /// or else the text.
         /// </summary>
         public object EditValue
         {
-            get
-            {
-                if (SelectedIndex >= 0)
-                    return SelectedItem;
-                if (editValue != null && Text == Convert.ToString(editValue))
-                    return editValue;
-                return Text;
-            }
             set
             {
-                editValue = value;
                 int index = value == null ? -1 : Items.IndexOf(value);
                 if (index >= 0)
                 {

@@ -9,12 +9,10 @@ namespace DevExpress.XtraEditors
     /// <summary>How a LabelControl sizes itself to its text.</summary>
     public enum LabelAutoSizeMode
     {
-        /// <summary>Grows with the text (as Horizontal).</summary>
+        /// <summary>Grows with the text.</summary>
         Default,
         /// <summary>Keeps the size it is given.</summary>
         None,
-        Horizontal,
-        Vertical
     }
 
     public class LabelControl : Label

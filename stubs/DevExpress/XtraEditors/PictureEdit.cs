@@ -17,7 +17,6 @@ namespace DevExpress.XtraEditors
         public PictureEdit()
         {
             properties = new RepositoryItemPictureEdit(this);
-            ToolTipIconType = ToolTipIconType.None;
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]

@@ -27,7 +27,6 @@ namespace DevExpress.XtraEditors
         /// <summary>Value as an object; a value outside Minimum..Maximum is brought inside.</summary>
         public object EditValue
         {
-            get { return Value; }
             set
             {
                 if (value == null)

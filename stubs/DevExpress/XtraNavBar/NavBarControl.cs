@@ -19,11 +19,6 @@ namespace DevExpress.XtraNavBar
 {
     public enum NavBarGroupStyle
     {
-        Default,
-        LargeIconsText,
-        SmallIconsText,
-        LargeIconsList,
-        SmallIconsList,
         ControlContainer
     }
 
@@ -127,31 +122,6 @@ namespace DevExpress.XtraNavBar
                 throw new ArgumentNullException("item");
             base.InsertItem(index, item);
             item.NavBar = owner;
-            owner.GroupsChanged();
-        }
-
-        protected override void SetItem(int index, NavBarGroup item)
-        {
-            if (item == null)
-                throw new ArgumentNullException("item");
-            this[index].NavBar = null;
-            base.SetItem(index, item);
-            item.NavBar = owner;
-            owner.GroupsChanged();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            this[index].NavBar = null;
-            base.RemoveItem(index);
-            owner.GroupsChanged();
-        }
-
-        protected override void ClearItems()
-        {
-            foreach (NavBarGroup group in this)
-                group.NavBar = null;
-            base.ClearItems();
             owner.GroupsChanged();
         }
     }

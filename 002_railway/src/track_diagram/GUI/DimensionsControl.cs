@@ -22,7 +22,6 @@ namespace track_diagram.GUI
         public DimensionsControl()
         {
             InitializeComponent();
-            if (DesignMode) return;
 
             // The stored values are shown before the handlers are attached, so showing them
             // raises no event.

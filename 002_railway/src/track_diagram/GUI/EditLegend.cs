@@ -28,16 +28,6 @@ namespace track_diagram.GUI
             set { m_track_element = value; }
         }
 
-        /// <summary>
-        /// A legend is not a DynamicTrackElement, so the interface sees the base panel's element,
-        /// which stays null; the legend itself is TrackElement above.
-        /// </summary>
-        DynamicTrackElement IEditPanel.TrackElement
-        {
-            get { return base.TrackElement; }
-            set { base.TrackElement = value; }
-        }
-
         public Color TextColour
         {
             get { return m_text_colour; }

@@ -1,4 +1,3 @@
-using railway.Interfaces;
 using track_diagram.persistence_classes;
 
 namespace track_diagram.GUI

@@ -4,7 +4,6 @@ namespace DevExpress.Utils.Controls
 {
     public enum ExpandButtonMode
     {
-        Normal,
         Inverted
     }
 }

@@ -35,7 +35,6 @@ namespace DevExpress.XtraBars.Docking
         public ContainerControl Form
         {
             get { return form; }
-            set { form = value; }
         }
 
         /// <summary>False between BeginInit and the matching EndInit.</summary>

@@ -9,32 +9,11 @@ namespace DevExpress.XtraEditors.Controls
     {
         Default,
         NoBorder,
-        Simple,
-        Flat,
-        HotFlat,
-        UltraFlat,
-        Style3D,
-        Office2003
     }
 
     public enum ButtonPredefines
     {
-        Glyph,
-        Close,
-        Right,
-        Left,
-        Up,
-        Down,
-        Ellipsis,
         Combo,
-        OK,
-        Plus,
-        Minus,
-        Redo,
-        Undo,
-        Delete,
-        Search,
-        Clear
     }
 
     /// <summary>How the text part of an editor takes typing.</summary>
@@ -44,27 +23,17 @@ namespace DevExpress.XtraEditors.Controls
         Standard,
         /// <summary>Text cannot be typed; a value is picked from the list.</summary>
         DisableTextEditor,
-        /// <summary>Only the buttons are shown.</summary>
-        HideTextEditor
     }
 
     /// <summary>A button shown inside an editor: held.</summary>
     public class EditorButton
     {
-        public EditorButton()
-            : this(ButtonPredefines.Ellipsis)
-        {
-        }
-
         public EditorButton(ButtonPredefines kind)
         {
             Kind = kind;
-            Visible = true;
         }
 
         public ButtonPredefines Kind { get; set; }
-
-        public bool Visible { get; set; }
     }
 
     public class EditorButtonCollection : Collection<EditorButton>

@@ -36,12 +36,6 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>Skin settings: held, not drawn.</summary>
         public UserLookAndFeel LookAndFeel { get; private set; }
 
-        /// <summary>True between BeginInit and the matching EndInit.</summary>
-        public bool IsLoading
-        {
-            get { return initCount > 0; }
-        }
-
         public void BeginInit()
         {
             initCount++;
@@ -76,9 +70,6 @@ namespace DevExpress.XtraEditors.Repository
                 TextBoxBase textBox = OwnerEdit as TextBoxBase;
                 if (textBox != null)
                     textBox.MaxLength = value > 0 ? value : 32767;
-                ComboBox comboBox = OwnerEdit as ComboBox;
-                if (comboBox != null)
-                    comboBox.MaxLength = value;
             }
         }
     }
@@ -104,7 +95,7 @@ namespace DevExpress.XtraEditors.Repository
             get { return comboBox.Items; }
         }
 
-        /// <summary>DisableTextEditor and HideTextEditor make a drop-down list; Standard lets text be typed.</summary>
+        /// <summary>DisableTextEditor makes a drop-down list; Standard lets text be typed.</summary>
         public TextEditStyles TextEditStyle
         {
             get { return textEditStyle; }
@@ -151,12 +142,6 @@ namespace DevExpress.XtraEditors.Repository
             : base(trackBar)
         {
             this.trackBar = trackBar;
-        }
-
-        public int Minimum
-        {
-            get { return trackBar.Minimum; }
-            set { trackBar.Minimum = value; }
         }
 
         public int Maximum

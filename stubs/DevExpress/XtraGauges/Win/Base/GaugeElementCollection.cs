@@ -29,32 +29,5 @@ namespace DevExpress.XtraGauges.Win.Base
                 item.OwnerElement = m_owner;
             m_owner.RequestRepaint();
         }
-
-        protected override void SetItem(int index, T item)
-        {
-            if (this[index] != null)
-                this[index].OwnerElement = null;
-            base.SetItem(index, item);
-            if (item != null)
-                item.OwnerElement = m_owner;
-            m_owner.RequestRepaint();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            if (this[index] != null)
-                this[index].OwnerElement = null;
-            base.RemoveItem(index);
-            m_owner.RequestRepaint();
-        }
-
-        protected override void ClearItems()
-        {
-            foreach (T item in this)
-                if (item != null)
-                    item.OwnerElement = null;
-            base.ClearItems();
-            m_owner.RequestRepaint();
-        }
     }
 }

@@ -25,7 +25,6 @@ namespace railway.GUI.Diagram.Main_Panel_Views
         public CommonDisplaySettings()
         {
             InitializeComponent();
-            if (DesignMode) return;
 
             // Click, not CheckedChanged, is handled, so showing the stored values raises nothing.
             chkShowAddresses.Checked = TrackData.Data.ShowTrackParameters;
