@@ -295,7 +295,7 @@ namespace railway
                 response = remaining;
                 break;
 
-              // Bytes of an incomplete message are discarded, not kept for the next receive event.
+              // Any other status discards what is left, so nothing is kept for the next receive event.
               default:
                 response = "";
                 break;
