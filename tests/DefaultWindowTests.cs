@@ -17,6 +17,7 @@ using track_diagram;
 using track_diagram.GUI;
 using track_diagram.persistence_classes;
 using Xunit;
+using static tests.TestProgram;
 
 namespace tests
 {
@@ -30,9 +31,6 @@ namespace tests
     [Collection("Globals.Data")]
     public class DefaultWindowTests : IDisposable
     {
-        private static GeneralMessageBroker Broker =>
-            (GeneralMessageBroker)typeof(Globals).Assembly.GetType("railway.Program").GetProperty("MessageBroker").GetValue(null);
-
         public DefaultWindowTests()
         {
             Globals.Data = new PersistentStorage { VerboseFlag = "ON" };

@@ -8,6 +8,7 @@ using track_diagram;
 using track_diagram.GUI;
 using track_diagram.persistence_classes;
 using Xunit;
+using static tests.TestProgram;
 using Orientation = track_diagram.Orientation;
 
 namespace tests
@@ -20,7 +21,6 @@ namespace tests
     [Collection("Globals.Data")]
     public class DesignTabTests : IDisposable
     {
-        static readonly Type ProgramType = typeof(DesignerView).Assembly.GetType("railway.Program");
         private readonly string m_old_config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
         private readonly string m_config = Path.Combine(Path.GetTempPath(), "designtab" + Guid.NewGuid().ToString("N"));
 
@@ -37,9 +37,6 @@ namespace tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", m_old_config);
             Directory.Delete(m_config, true);
         }
-
-        static GeneralMessageBroker Broker =>
-            (GeneralMessageBroker)ProgramType.GetProperty("MessageBroker").GetValue(null);
 
         static T Find<T>(Control parent, string name) where T : Control =>
             (T)parent.Controls.Find(name, true).Single();

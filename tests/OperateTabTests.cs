@@ -8,6 +8,7 @@ using track_diagram;
 using track_diagram.GUI;
 using track_diagram.persistence_classes;
 using Xunit;
+using static tests.TestProgram;
 using Orientation = track_diagram.Orientation;
 
 namespace tests
@@ -23,10 +24,6 @@ namespace tests
     {
         private readonly Form m_form = new Form { Width = 400, Height = 300 };
         private readonly OperateCanvas m_canvas = new OperateCanvas { Dock = DockStyle.Fill };
-
-        private static GeneralMessageBroker Broker =>
-            (GeneralMessageBroker)typeof(Globals).Assembly.GetType("railway.Program")
-                .GetProperty("MessageBroker").GetValue(null);
 
         public OperateTabTests()
         {

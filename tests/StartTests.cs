@@ -7,6 +7,7 @@ using railway;
 using railway.GUI;
 using track_diagram;
 using Xunit;
+using static tests.TestProgram;
 
 namespace System.Runtime.CompilerServices
 {
@@ -28,6 +29,13 @@ namespace tests
         }
     }
 
+    internal static class TestProgram
+    {
+        /// <summary>Program is internal to railway.exe, so its message broker is reached by reflection.</summary>
+        internal static GeneralMessageBroker Broker =>
+            (GeneralMessageBroker)typeof(Globals).Assembly.GetType("railway.Program").GetProperty("MessageBroker").GetValue(null);
+    }
+
     /// <summary>
     /// The program's start: the licence dialog, the CLASSIC window and the throttle-only window,
     /// each opened behind the licence dialog as a user sees it (the test closes the dialog).
@@ -35,9 +43,6 @@ namespace tests
     [Collection("Globals.Data")]
     public class StartTests
     {
-        private static GeneralMessageBroker Broker =>
-            (GeneralMessageBroker)typeof(Globals).Assembly.GetType("railway.Program").GetProperty("MessageBroker").GetValue(null);
-
         private static T Find<T>(Control _parent, string _name) where T : Control =>
             (T)_parent.Controls.Find(_name, true).Single();
 
