@@ -84,7 +84,7 @@ namespace tests
         }
 
         [Theory]
-        // NCE: speed 128/28, functions F0 F5 F13, horn+bell, momentum, stop one+all, accessory, signal, HEX
+        // NCE: speed 128/28, functions F0 F5 F13, horn+bell, momentum, stop one+all, accessory, signal, HEX, firmware request
         [InlineData(NCE, "3LS40/F/A 3LS10/R/B", "A2 00 03 04 29 A2 00 03 01 0B")]
         [InlineData(NCE, "4F0/Y 4F0/N 4F5/Y 4F13/Y", "A2 00 04 07 10 A2 00 04 07 00 A2 00 04 08 01 A2 00 04 15 01")]
         [InlineData(NCE, "3H 3B", "A2 00 03 07 02 A2 00 03 07 00 A2 00 03 07 04 A2 00 03 07 00")]
@@ -93,6 +93,7 @@ namespace tests
         [InlineData(NCE, "12/1 12/2", "AD 00 0C 03 00 AD 00 0C 04 00")]
         [InlineData(NCE, "200S3", "AD 00 C8 05 03")]
         [InlineData(NCE, "HEX/A2:00:03:04:10", "A2 00 03 04 10")]
+        [InlineData(NCE, "0FWV", "AA")]
         // XPressNet (LI101): speed 1 goes out as step 2, accessory 1 is output 1, firmware request
         [InlineData(XPN, "3LS40/F/A 3LS1/R/B", "FF FE E4 13 00 03 A9 5D FF FE E4 12 00 03 02 F7")]
         [InlineData(XPN, "4F0/Y 4F0/N 4F5/Y", "FF FE E4 20 00 04 10 D0 FF FE E4 20 00 04 00 C0 FF FE E4 21 00 04 01 C0")]
@@ -110,12 +111,12 @@ namespace tests
         [InlineData(HRN, "3STOP/F 0STOP/F", "92 00 03 91 80 80 92 00 03 91 92 C3 E8 B9")]
         [InlineData(HRN, "5/1 5/2", "52 01 8B D8 52 01 83 D0 52 01 8A D9 52 01 82 D1")]
         [InlineData(HRN, "0FWV", "21 21 00")]
-        // LocoNet: slot 5 for loco 3, 6 for 1000; F9-F20 as immediate packets; switch 300; loco select
+        // LocoNet: slot 5 for loco 3, 6 for 1000; F9-F20 as immediate packets; stop-all as OPC_IDLE; switch 300; loco select
         [InlineData(LN, "3LS40/F/A", "A1 05 00 5B A0 05 28 72")]
         [InlineData(LN, "3F0/Y 3F5/Y 3F9/Y 3F13/Y", "A1 05 10 4B A2 05 01 59 ED 0B 7F 24 22 03 21 00 00 00 42 ED 0B 7F 34 22 03 5E 01 00 00 2C")]
         [InlineData(LN, "1000F9/Y 1000F13/Y", "ED 0B 7F 34 27 43 68 21 00 00 7F ED 0B 7F 44 27 43 68 5E 01 00 71")]
         [InlineData(LN, "3H 3B", "A1 05 02 59 A1 05 00 5B A1 05 04 5F A1 05 00 5B")]
-        [InlineData(LN, "3STOP/F 0STOP/F", "A1 05 00 5B A0 05 00 5A A1 05 00 5B A0 05 00 5A A1 06 00 58 A0 06 00 59")]
+        [InlineData(LN, "3STOP/F 0STOP/F", "A1 05 00 5B A0 05 00 5A 85 7A A1 05 00 5B A0 05 00 5A A1 06 00 58 A0 06 00 59")]
         [InlineData(LN, "300/1 300/2", "B0 2B 32 56 B0 2B 22 46 B0 2B 12 76 B0 2B 02 66")]
         [InlineData(LN, "3SE/S", "BF 00 03 43")]
         public void Tokens_reach_the_command_station_byte_for_byte(string controller, string tokens, string frames)
@@ -135,14 +136,6 @@ namespace tests
             new LocoSpeedEvent(loco).Process(Globals.Data);
             Assert.Equal("A2 00 03 04 29", Received("A2 00 03 04 29"));
             Assert.Equal(SpeedMode.SpeedMode128, loco.LocoSpeed.LocoSpeedMode);
-        }
-
-        [Fact]
-        public void Nce_firmware_request_goes_out_through_ISoftwareVersion()
-        {
-            Connect(NCE);
-            Assert.True(new SoftwareVersionProxy().Send(Globals.Data));
-            Assert.Equal("AA", Received("AA"));
         }
 
         [Fact]

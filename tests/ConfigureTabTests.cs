@@ -70,20 +70,29 @@ namespace tests
             Assert.IsType<ControllerCommandSet_LocoNet>(CommandSetFactory.CreateCommandSet(Globals.Data));
         }
 
-        [Fact]
-        public void AddedLocosAndARenamedLabelShowOnTheThrottle()
+        /// <summary>
+        /// The throttle shown as on the Operate tab (it registers its panes with the message
+        /// broker), then two locos added on the tab: Flying Scotsman 4472 and Mallard 4468.
+        /// </summary>
+        private ThrottleAndLocoSelector ThrottleAndTwoLocos(out ConfigLocoAndImage[] rows)
         {
-            // Shown as on the Operate tab: it registers its panes with the message broker.
             ThrottleAndLocoSelector throttle = new ThrottleAndLocoSelector { Dock = DockStyle.Left };
             m_form.Controls.Add(throttle);
             throttle.CreateControl();
             Find<Button>("btnAddLoco").PerformClick();
             Find<Button>("btnAddLoco").PerformClick();
-            ConfigLocoAndImage[] rows = Rows();
+            rows = Rows();
             Find<TextBox>("txtDescription", rows[0]).Text = "Flying Scotsman";
             Find<TextBox>("txtAddress", rows[0]).Text = "4472";
             Find<TextBox>("txtDescription", rows[1]).Text = "Mallard";
             Find<TextBox>("txtAddress", rows[1]).Text = "4468";
+            return throttle;
+        }
+
+        [Fact]
+        public void AddedLocosAndARenamedLabelShowOnTheThrottle()
+        {
+            ThrottleAndLocoSelector throttle = ThrottleAndTwoLocos(out ConfigLocoAndImage[] rows);
 
             ListBox list = Find<ListBox>("ddlSelectedLoco", Find<Control>("statusDisplayTypeA1", throttle));
             Assert.Equal(new[] { "Flying Scotsman", "Mallard" },
@@ -101,6 +110,36 @@ namespace tests
             Assert.Equal("Whstl", Find<LocoFnBut>("locoFnBut2", buttons).Text);
             Restart();
             Assert.Equal("Whstl", Globals.Data.LocoFleet.GetLocoByAddress("4472").Functions.GetFunctionByName("F2").FunctionLabel);
+        }
+
+        [Fact]
+        public void ARowsRemoveButtonTakesItsLocoOutOfTheFleetTheRowsAndTheThrottlesList()
+        {
+            ThrottleAndLocoSelector throttle = ThrottleAndTwoLocos(out ConfigLocoAndImage[] rows);
+            // The throttle has a loco selected, so its list is kept unless the fleet tells it.
+            Control status = Find<Control>("statusDisplayTypeA1", throttle);
+            Globals.Data.SelectedLoco = Globals.Data.LocoFleet.GetLocoByAddress("4468");
+            status.Refresh();
+
+            Find<Button>("btnRemove", rows[0]).PerformClick();
+
+            Assert.Equal(new[] { "Mallard" }, Find<ListBox>("ddlSelectedLoco", status).Items.Cast<Locomotive>().Select(l => l.LocoDescription));
+            Assert.Equal("Mallard", Find<TextBox>("txtDescription", Rows().Single()).Text);
+            Restart();
+            Assert.Equal(new[] { "4468" }, Globals.Data.LocoFleet.JustAddresses);
+        }
+
+        [Fact]
+        public void APictureNamedInTheImageBoxIsLoadedFromTheSettingsFolder()
+        {
+            MemoryStream png = new MemoryStream();
+            new System.Drawing.Bitmap(7, 5).Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            File.WriteAllBytes(PersistentStorage.DatafolderPath + "red.png", png.ToArray());
+            Find<Button>("btnAddLoco").PerformClick();
+
+            Find<TextBox>("txtImageName", Rows()[0]).Text = "red.png";
+
+            Assert.Equal(7, Find<PictureBox>("picLoco", Rows()[0]).Image.Width);
         }
 
         [Fact]

@@ -127,6 +127,34 @@ namespace tests
             Assert.DoesNotContain(dte, canvas.Controls.Cast<Control>());
         }
 
+        [Theory]
+        [InlineData(DynamicTrackItemType.D_TypeEnum.Speedo)]
+        [InlineData(DynamicTrackItemType.D_TypeEnum.FastKey)]
+        public void SpeedoAndFastKey_MoveToAnotherCellThenGoToTheBin(DynamicTrackItemType.D_TypeEnum type)
+        {
+            Globals.Data.SoundVolume = SoundVolumeEnum.Off;   // a click sound would hold a pool thread for ever here
+            var form = new Form();
+            var canvas = new DesignCanvasV2 { Dock = DockStyle.Fill };
+            form.Controls.Add(canvas);
+            form.Show();
+            var piece = (BaseTrackGUIElement)DynamicTrackElementFactory.CreateTrackElement(new DynamicTrackItemType(type),
+                new Orientation(), new ElementPanelCoordinates(1, 1, true));
+            TrackData.Data.TrackItems.Insert(piece.PersistentTrackItem);
+            canvas.AddTrackItem(piece, piece.Coords);
+            int size = TrackData.Data.Dimensions.ElementWidth;
+            var at = canvas.PointToScreen(new System.Drawing.Point(5 * size + 1, 4 * size + 1));
+
+            Raise(canvas, "OnDragDrop", new DragEventArgs(new DataObject(piece), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move));
+            Assert.Same(piece.PersistentTrackItem, TrackData.Data.TrackItems.GetTrackItemAtPosition(5, 4));
+
+            Raise(Find<Skip>(new railway.GUI.Diagram.Main_Panel_Views.DesignerToolbar(), "skip1"), "OnDragDrop",
+                new DragEventArgs(new DataObject(piece), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+            Assert.Empty(TrackData.Data.TrackItems.TrackItemCollection);
+            Assert.DoesNotContain(piece, canvas.Controls.Cast<Control>());
+            piece.Dispose();   // the speedo's polling thread ends with it
+            form.Dispose();
+        }
+
         [Fact]
         public void ChangingColumnsAndShowingAddresses_RedrawsDesignCanvas()
         {

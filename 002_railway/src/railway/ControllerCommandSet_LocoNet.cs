@@ -403,12 +403,13 @@ namespace railway {
         }
 
         /// <summary>
-        /// Always returns true; nothing is sent.
+        /// Sends OPC_IDLE (emergency stop) with its checksum.
         /// </summary>
         public bool EmergencyStopAllCommand(IControllableEntity e, LocoSpeedParameters s) {
             try {
-
-                return true;
+                LocoControl_LocoNet ln = new LocoControl_LocoNet();
+                ln.Op_1 = OPC_IDLE;
+                return ln.SendSingleByteCommand(Globals.Data, false);
             } catch (Exception ex) {
                 throw new Exception("LocoNet Controller EmergencyStopCommand: " + ex.Message);
             }

@@ -23,7 +23,10 @@ namespace railway
     {
       try
       {
-        throw (new Exception("NOT IMPLEMENTED"));
+        SoftwareVersionNCE version = new SoftwareVersionNCE();
+        version.Send(Globals.Data);
+
+        return true;
       }
       catch (Exception e)
       {

@@ -146,6 +146,7 @@ namespace railway
                                 cmd.EmergencyStopCommand(cadd, spp);
 
                                 nextLoco.LocoSpeed.ZeroSpeed();
+                                nextLoco.NotifyChanged();
                             }
                             catch
                             {

@@ -466,7 +466,7 @@ namespace railway
             Image retImage = null;
             if (this.ImageName != "" && File.Exists(string.Format(@"{0}\{1}", PersistentStorage.DatafolderPath, this.ImageName)))
             {
-                retImage = new Bitmap(string.Format(@"{0}\{1}", PersistentStorage.DatafolderPath, this.ImageName));
+                retImage = new Bitmap(new MemoryStream(File.ReadAllBytes(string.Format(@"{0}\{1}", PersistentStorage.DatafolderPath, this.ImageName))));
             }
             else { 
                 BriroNorImage retdummyImage = new BriroNorImage(ImageTypeEnum.General, "GenericSteam");

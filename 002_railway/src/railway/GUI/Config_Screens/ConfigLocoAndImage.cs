@@ -9,7 +9,8 @@ namespace railway.GUI.Config_Screens
 	/// <summary>
 	/// One loco of the fleet: its picture, name, DCC address and image name, and a label editor for
 	/// each function button the throttle labels from the loco. Every edit is written to the loco at
-	/// once and stored; the address is kept as typed, as Locomotive and LocoFleet expect.
+	/// once and stored; the address is kept as typed, as Locomotive and LocoFleet expect. Remove takes
+	/// the loco out of the fleet.
 	/// </summary>
 	public class ConfigLocoAndImage : UserControl
 	{
@@ -22,6 +23,7 @@ namespace railway.GUI.Config_Screens
 		private Label lblImageName;
 		private TextBox txtImageName;
 		private FlowLayoutPanel fnPanel;
+		private Button btnRemove;
 
 		/// <summary>
 		/// Stays null while the boxes are filled, so filling them writes nothing back.
@@ -87,6 +89,17 @@ namespace railway.GUI.Config_Screens
 			LocoChanged();
 		}
 
+		/// <summary>
+		/// Takes the loco out of the fleet, stores, and rebuilds the fleet panel, which also tells
+		/// its listeners (the throttle and the loco selector).
+		/// </summary>
+		private void btnRemove_Click(object sender, EventArgs e)
+		{
+			Globals.Data.LocoFleet.DeleteLoco(m_loco);
+			Globals.Data.Store();
+			Program.MessageBroker.GetLocoConfigWithImagesPanel().Refresh();
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)
@@ -104,6 +117,7 @@ namespace railway.GUI.Config_Screens
 			lblImageName = new Label();
 			txtImageName = new TextBox();
 			fnPanel = new FlowLayoutPanel();
+			btnRemove = new Button();
 			((System.ComponentModel.ISupportInitialize)(picLoco)).BeginInit();
 			SuspendLayout();
 			picLoco.Location = new Point(3, 3);
@@ -144,6 +158,12 @@ namespace railway.GUI.Config_Screens
 			fnPanel.Name = "fnPanel";
 			fnPanel.Size = new Size(662, 92);
 			fnPanel.TabIndex = 4;
+			btnRemove.Location = new Point(3, 69);
+			btnRemove.Name = "btnRemove";
+			btnRemove.Size = new Size(120, 23);
+			btnRemove.TabIndex = 5;
+			btnRemove.Text = "Remove";
+			btnRemove.Click += new EventHandler(btnRemove_Click);
 			AutoScaleMode = AutoScaleMode.None;
 			BackColor = Color.WhiteSmoke;
 			Controls.Add(picLoco);
@@ -154,6 +174,7 @@ namespace railway.GUI.Config_Screens
 			Controls.Add(lblImageName);
 			Controls.Add(txtImageName);
 			Controls.Add(fnPanel);
+			Controls.Add(btnRemove);
 			Name = "ConfigLocoAndImage";
 			Size = new Size(1030, 92);
 			((System.ComponentModel.ISupportInitialize)(picLoco)).EndInit();

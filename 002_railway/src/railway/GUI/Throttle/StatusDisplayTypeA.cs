@@ -209,8 +209,7 @@ namespace railway.GUI.Throttle
         #region Refresh
         public override void Refresh()
         {
-            // The force flag is passed, but the populate method only skips work when the selection
-            // has not changed since the last fill.
+            // Forced, so a changed fleet is listed even while the selection stays the same.
             PopulateSelectedLocoDDL(true);
 
             UpdateLocoScreenStatus(SelectedlocoLocal);
@@ -758,9 +757,9 @@ namespace railway.GUI.Throttle
         {
             try
             {
-                // The list is only rebuilt when the selection differs from the one used at the
-                // last fill. A null selection always rebuilds.
-                if (SelectedlocoLocal != null && SelectedlocoLocal == m_prev_selected_loco)
+                // Unless forced, the list is only rebuilt when the selection differs from the one
+                // used at the last fill. A null selection always rebuilds.
+                if (!force && SelectedlocoLocal != null && SelectedlocoLocal == m_prev_selected_loco)
                     return;
 
                 if (Globals.Data.GroupActiveLocos)
