@@ -48,16 +48,22 @@ namespace railway
           ResourceManager resources =
               new ResourceManager("railway.Images.Sounds", Assembly.GetExecutingAssembly());
 
-          // Playback runs on a pool thread so the caller is not blocked. The catch below covers
+          // Playback runs on a pool thread so the caller is not blocked. The outer catch covers
           // only setup and queueing.
           ThreadPool.QueueUserWorkItem(delegate
           {
-            using (UnmanagedMemoryStream str = resources.GetStream(SoundName))
+            try
             {
-              using (SoundPlayer player = new SoundPlayer(str))
+              using (UnmanagedMemoryStream str = resources.GetStream(SoundName))
               {
-                player.PlaySync();
+                using (SoundPlayer player = new SoundPlayer(str))
+                {
+                  player.PlaySync();
+                }
               }
+            }
+            catch
+            {
             }
           });
         }
