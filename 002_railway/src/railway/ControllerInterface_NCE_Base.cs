@@ -15,6 +15,7 @@ namespace railway
     private int m_Data_1;
 
     private railway.Interfaces.IControllableEntity m_entity;
+    private int? m_pendingAddress;
 
     //
     // Constructors
@@ -25,11 +26,11 @@ namespace railway
     }
 
     /// <summary>
-    /// Entity must be set before the address, because Address1 writes through to Entity.
+    /// The address is held until Entity is set, because Address1 writes through to Entity.
     /// </summary>
     public ControllerInterface_NCE_Base(int _address, int _op1, int _data)
     {
-      this.Address1 = _address;
+      m_pendingAddress = _address;
       this.Op_1 = _op1;
       this.Data_1 = _data;
     }
@@ -60,7 +61,15 @@ namespace railway
     public railway.Interfaces.IControllableEntity Entity
     {
       get { return m_entity; }
-      set { m_entity = value; }
+      set
+      {
+        m_entity = value;
+        if (value != null && m_pendingAddress.HasValue)
+        {
+          value.Address1CodeAsInt = m_pendingAddress.Value;
+          m_pendingAddress = null;
+        }
+      }
     }
 
 
