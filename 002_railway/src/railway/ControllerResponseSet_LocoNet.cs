@@ -103,6 +103,10 @@ namespace railway {
                 //########################################################
                 // define message length
                 //########################################################
+                if (end_index == -1 && _inData.Length < 2) {
+                    _excess = _inData;
+                    return ResponseDecodeStatus_ENUM.UnknownToken;
+                }
                 byte opcode_1 = (byte)_inData[0];
                 byte opcode_2 = (byte)_inData[1];
                 if (!((opcode_1 & 0x80) == 0x80)) {
@@ -142,8 +146,11 @@ namespace railway {
                         parserStatus = Parse6ByteMessage(_inData, ref message);
                         break;
                     default:
-                        if (_inData.Length > 8)
+                        if (_inData.Length > 8) {
                             parserStatus = ParseVariableByteMessage(_inData, ref message);
+                            if (!parserStatus)
+                                message = new ByteLevelResponseMessage_LocoNet();
+                        }
                         break;
                 }
 
