@@ -119,8 +119,9 @@ namespace railway
                         }
                     }
                 }
-                catch
+                catch (Exception e)
                 {
+                    LogManager.SendVerboseLogMessage("\r\nESTOP Error : " + e.Message);
                 }
 
                 try
