@@ -88,13 +88,13 @@ namespace railway.GUI.Clock
 						{
 							ResourceManager rm = new ResourceManager( "railway.Images.7Segment_A", Assembly.GetExecutingAssembly());
 							Bitmap b = (Bitmap)rm.GetObject("Segment_A_PAUSED");	
-							imgPlayPause.Image = b;
+							this.BeginInvoke((MethodInvoker)delegate { imgPlayPause.Image = b; });
 						}
 						else
 						{
 							ResourceManager rm = new ResourceManager( "railway.Images.7Segment_A", Assembly.GetExecutingAssembly());
 							Bitmap b = (Bitmap)rm.GetObject("Segment_A_ACTIVE");	
-							imgPlayPause.Image = b;
+							this.BeginInvoke((MethodInvoker)delegate { imgPlayPause.Image = b; });
 						}
 					}
 				}
@@ -104,11 +104,11 @@ namespace railway.GUI.Clock
 					{
 						this.BeginInvoke(m_update_delegate, new object[] {DateTime.Now});	
 					
-						lblScaleIndicator.Text = "RT";
+						this.BeginInvoke((MethodInvoker)delegate { lblScaleIndicator.Text = "RT"; });
 			
 						ResourceManager rm = new ResourceManager( "railway.Images.7Segment_A", Assembly.GetExecutingAssembly());
 						Bitmap b = (Bitmap)rm.GetObject("Segment_A_ACTIVE");	
-						imgPlayPause.Image = b;
+						this.BeginInvoke((MethodInvoker)delegate { imgPlayPause.Image = b; });
 					}
 				}
 			}
