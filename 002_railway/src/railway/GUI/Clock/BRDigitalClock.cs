@@ -91,6 +91,12 @@ namespace railway.GUI.Clock
 		{
 			try
 			{
+				if(this.InvokeRequired)
+				{
+					this.BeginInvoke(new MethodInvoker(ToggleColon));
+					return;
+				}
+
 				if( Program.MessageBroker.LayoutTimeExists() && !Program.MessageBroker.GetLayoutTime().IsPaused )
 				{
 					if(m_colon)
@@ -145,13 +151,13 @@ namespace railway.GUI.Clock
 						{
 							ResourceManager rm = new ResourceManager( "railway.Images.7Segment_A", Assembly.GetExecutingAssembly());
 							Bitmap b = (Bitmap)rm.GetObject("Segment_A_PAUSED");	
-							imgPlayPause.Image = b;
+							this.BeginInvoke(new MethodInvoker(delegate { imgPlayPause.Image = b; }));
 						}
 						else
 						{
 							ResourceManager rm = new ResourceManager( "railway.Images.7Segment_A", Assembly.GetExecutingAssembly());
 							Bitmap b = (Bitmap)rm.GetObject("Segment_A_ACTIVE");	
-							imgPlayPause.Image = b;
+							this.BeginInvoke(new MethodInvoker(delegate { imgPlayPause.Image = b; }));
 						}
 					}
 				}
@@ -161,11 +167,11 @@ namespace railway.GUI.Clock
 					{
 						this.BeginInvoke(m_update_delegate, new object[] {DateTime.Now});	
 					
-						lblScaleIndicator.Text = "RT";
+						this.BeginInvoke(new MethodInvoker(delegate { lblScaleIndicator.Text = "RT"; }));
 			
 						ResourceManager rm = new ResourceManager( "railway.Images.7Segment_A", Assembly.GetExecutingAssembly());
 						Bitmap b = (Bitmap)rm.GetObject("Segment_A_ACTIVE");	
-						imgPlayPause.Image = b;
+						this.BeginInvoke(new MethodInvoker(delegate { imgPlayPause.Image = b; }));
 					}
 				}
 			}
