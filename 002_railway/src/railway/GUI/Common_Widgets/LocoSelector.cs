@@ -42,7 +42,9 @@ namespace railway.GUI.Common_Widgets
 			int locoCount = 0;
 
 			// Clear the display
+			List<Control> oldIcons = flowLayoutLoco.Controls.Cast<Control>().ToList();
 			flowLayoutLoco.Controls.Clear();
+			oldIcons.ForEach(oldIcon => oldIcon.Dispose());
 
 			// Populate with available locos
 			LocoFleet lf = Globals.Data.LocoFleet;
