@@ -215,11 +215,14 @@ namespace railway.GUI.Common_Widgets
 
         /// <summary>
         /// Queues the recorder's worker on the thread pool and registers it with the broker; modes
-        /// other than Play and Record do nothing. Whatever PbrSession holds at call time is passed,
-        /// including null.
+        /// other than Play and Record do nothing. A new recorder is created when PbrSession is unset.
         /// </summary>
         private void CreatePbrSession(PlayBackRecorder.Mode _mode)
         {
+            if (PbrSession == null)
+            {
+                PbrSession = new PlayBackRecorder(null, null);
+            }
             if (_mode == PlayBackRecorder.Mode.Play)
             {
                 ThreadPool.QueueUserWorkItem(new WaitCallback(PlayBackRecorder.LaunchPlayback), PbrSession);
@@ -281,9 +284,10 @@ namespace railway.GUI.Common_Widgets
             // PopulateDll filters on.
             PbrSession.Store(fileName + "_____playback.xml");
 
-            // After saving, the old session is dropped and the file is reloaded through
-            // CreatePbrSession(String).
+            // After saving, the old session is dropped and the file is reloaded into a new session
+            // through CreatePbrSession(String).
             ClearPbrSession();
+            PbrSession = new PlayBackRecorder(null, null);
             CreatePbrSession(ddlLoadSaveFileName.Text);
 
             UpdateControls();
@@ -377,7 +381,7 @@ namespace railway.GUI.Common_Widgets
             else
             {
                 btnRecord.Text = "Record";
-                btnRecord.Enabled = false;
+                btnRecord.Enabled = true;
             }
 
             if (PbrSession == null)
