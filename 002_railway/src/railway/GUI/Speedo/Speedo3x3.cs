@@ -155,7 +155,10 @@ namespace railway.GUI.Speedo
                     // Has the associated Loco has changed?
                     if (m_prev_assigned_loco != CurrentLocoAddress)
                     {
-                        UpdateLegends();
+                        if (this.InvokeRequired)
+                            this.BeginInvoke(new MethodInvoker(UpdateLegends));
+                        else
+                            UpdateLegends();
                         m_prev_assigned_loco = CurrentLocoAddress;
                     }
                 }
@@ -203,7 +206,7 @@ namespace railway.GUI.Speedo
                 Locomotive loco = Globals.Data.LocoFleet.GetLocoByAddress(CurrentLocoAddress.ToString());
                 // The legends and the base redraw run only when HasChanged reports true for the
                 // token kept in m_persistent_data_changed.
-                if (loco.HasChanged(ref m_persistent_data_changed))
+                if (loco != null && loco.HasChanged(ref m_persistent_data_changed))
                 {
                     this.UpdateLegends();
                     base.Refresh();
