@@ -28,7 +28,7 @@ namespace railway.GUI.Throttle
         /// Used to run the <c>DisplayGo</c> loop in a thread.
         /// NB Does not prevent reentrancy.
         /// </summary>
-        private readonly bool m_display_running = true;
+        private volatile bool m_display_running = true;
 
         /// <summary>
         /// Selects the <c>Locomotive</c> to be displayed/used locally
@@ -44,9 +44,9 @@ namespace railway.GUI.Throttle
                 if (DesignMode) return;
 
                 m_selectedloco_local = value;
-                // The local choice is pushed into the shared data, so on a master the getter
+                // On a master the local choice is pushed into the shared data, so the getter
                 // returns it straight back.
-                Globals.Data.SelectedLoco = m_selectedloco_local;
+                if (!IsSlave) Globals.Data.SelectedLoco = m_selectedloco_local;
                 this.Update();
 
                 EnableDisableFunctionButtons(((value == null) ? false : true));
@@ -102,6 +102,7 @@ namespace railway.GUI.Throttle
             if (DesignMode) return;
 
             // Spin off a Display thread
+            Disposed += (sender, e) => m_display_running = false;
             ThreadPool.QueueUserWorkItem(new WaitCallback(LaunchStatusDisplayThread), this);
 
             // point display method at the right place   
@@ -128,8 +129,8 @@ namespace railway.GUI.Throttle
         }
         public void DisplayGo()
         {
-            // m_display_running is readonly and true, so this pool thread runs for the life of the
-            // process and wakes every 500 ms.
+            // m_display_running stays true until the panel is disposed, so this pool thread runs for
+            // the life of the panel and wakes every 500 ms.
             while (m_display_running)
             {
                 Thread.Sleep(500);
