@@ -20,10 +20,10 @@ namespace railway.GUI
         private railway.GUI.Throttle.StatusDisplayTypeA statusDisplayTypeA1;
 
         /// <summary>
-        /// Starts true, so an instance made with the parameterless constructor still reports
-        /// IsSlave as true; only the bool constructor passes the flag on to the panes.
+        /// Starts false, so an instance made with the parameterless constructor reports
+        /// IsSlave as false; only the bool constructor passes the flag on to the panes.
         /// </summary>
-        private bool m_is_slave = true;
+        private bool m_is_slave = false;
 
 		/// <summary>
 		/// Erforderliche Designervariable.
