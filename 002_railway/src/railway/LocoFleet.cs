@@ -102,8 +102,8 @@ namespace railway
         }
 
         /// <summary>
-        /// Unlike the other overload, this does not reset the recall index, so the index may point
-        /// past the smaller list.
+        /// Like the other overload, this resets the recall index after removing the loco, so the
+        /// index stays within the smaller list.
         /// </summary>
         public bool DeleteLoco(string loco_name)
         {
@@ -111,6 +111,7 @@ namespace railway
             if (loco != null)
             {
                 LocoList.Remove(loco);
+                ResetToMostRecent();
             }
 
             return (true);
