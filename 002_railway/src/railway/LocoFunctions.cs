@@ -60,11 +60,23 @@ namespace railway
         /// </summary>
 		public void AddFunction(LocoFunctionFx _f)
 		{
-            if (GetFunctionByName(_f.FunctionName) == null)
+            if (FindFunction(_f.FunctionName) == null)
             {
                 FunctionList.Add(_f);
             }
 		}
+
+        private LocoFunctionFx FindFunction(string _name)
+        {
+            foreach (LocoFunctionFx next_function in FunctionList)
+            {
+                if (next_function.FunctionName.ToUpper() == _name.ToUpper())
+                {
+                    return next_function;
+                }
+            }
+            return null;
+        }
 
         /// <summary>
         /// Removes the function if it exists
@@ -103,8 +115,8 @@ namespace railway
         }
 
         /// <summary>
-        /// Looks up "L", "1"… "9". Digit names that are not found are created as a side effect. For
-        /// example, "3" adds function 3.
+        /// Looks up "L", "1"… "9" without changing the list. A name that is not found is shown
+        /// as "-".
         /// </summary>
         public string DisplayFunctionsShort()
         {
@@ -112,7 +124,7 @@ namespace railway
 
             foreach (string f in c_function_list)
             {
-                if (this.GetFunctionByName(f) != null)
+                if (this.FindFunction(f) != null)
                 {
                     s += f;
                 }
