@@ -284,9 +284,8 @@ namespace railway
             System.IO.File.Copy(PersistentStorage.DatafilePath, PersistentStorage.DatafilePath + ".Corrupt");
             System.IO.File.Delete(PersistentStorage.DatafilePath);
 
-            // The backup is found in DatafolderPath but read from DefaultDatafolderPath; the two
-            // paths have to match for the copy to succeed.
-            System.IO.File.Copy(PersistentStorage.DefaultDatafolderPath + l_actual_files_for_use, PersistentStorage.DatafilePath);
+            // The backup is found in DatafolderPath and read from the same folder.
+            System.IO.File.Copy(PersistentStorage.DatafolderPath + l_actual_files_for_use, PersistentStorage.DatafilePath);
 
             #endregion
         }
