@@ -43,15 +43,15 @@ namespace railway
 
       public bool TriggerPatternMatches(DynamicState _state, int _address)
       {
-         string strPattern = Pattern.ToUpper().Replace(" ", "");
+         string strPattern = Pattern.ToUpper().Replace(" ", "").Replace("[", "").Replace("]", "");
          string triggerPatStr = string.Format("^{0}=", _address);
 
          Regex endOfPattern = new Regex(triggerPatStr, RegexOptions.Singleline);
 
          // First check: some clause must start with this address and list the state value, e.g.
-         // "301=1,2" for address 301 with value 2. The value is matched as text, so value 1 also
-         // fits "301=10".
-         string s1 = @"^" + _address + @"=[0-9,]*" + _state.Value + @"[0-9,]*";
+         // "301=1,2" for address 301 with value 2. The value must be one whole entry of the list,
+         // so value 1 does not fit "301=10".
+         string s1 = @"^" + _address + @"=([0-9]+,)*" + _state.Value + @"(,[0-9]+)*$";
 
          Regex thisPattern = new Regex(s1, RegexOptions.Singleline);
 
@@ -91,10 +91,10 @@ namespace railway
                      if (el != null)
                      {
                         // The item's current State1 or State2, whichever belongs to that address,
-                        // must appear as text in the value list. If the item has no GUI element,
+                        // must be one of the entries in the value list. If the item has no GUI element,
                         // the clause still passes.
-                        if (!(t.Address1CodeAsInt == testAddr && clause[1].Contains(el.State1.Value.ToString())) &&
-                            !(t.Address2CodeAsInt == testAddr && clause[1].Contains(el.State2.Value.ToString())))
+                        if (!(t.Address1CodeAsInt == testAddr && clause[1].Split(',').Contains(el.State1.Value.ToString())) &&
+                            !(t.Address2CodeAsInt == testAddr && clause[1].Split(',').Contains(el.State2.Value.ToString())))
                            ClauseFailed = true;
                      }
                   }
