@@ -138,9 +138,10 @@ namespace railway
             }
             catch (Exception ex)
             {
-               // Serialization errors are only logged. The method still returns normally, and the
-               // file may be empty or partial.
+               // Serialization errors are logged and then passed on to the caller.
                System.Diagnostics.Debug.WriteLine("Store ERROR: " + ex.InnerException);
+               l_stream.Close();
+               throw;
             }
 
             l_stream.Close();
