@@ -196,7 +196,7 @@ namespace railway
             DataBits = this.DataBITs,
             Parity = System.IO.Ports.Parity.None,
             StopBits = System.IO.Ports.StopBits.One,
-            ReadTimeout = -1
+            ReadTimeout = 50
           };
 
 
@@ -765,8 +765,10 @@ namespace railway
         uint length = 0;
 
         buffer[length++] = 0x80; // single byte request
-        // The send result is ignored; true means only that nothing threw.
-        store.SerialPort.SendCommand(length, buffer);
+        // A failed send, or no byte returned by the controller, fails the test.
+        if (!store.SerialPort.SendCommand(length, buffer)) return (false);
+        length = 0;
+        if (!store.SerialPort.ReceiveNCEResponse(1, ref length, ref buffer) || length == 0) return (false);
         }
 
         return (true);
