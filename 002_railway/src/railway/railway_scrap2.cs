@@ -86,7 +86,7 @@ namespace railway
 
         /// <summary>
         /// Builds F0 to F28 in order, one entry per key, F0 labelled as the lights. Every entry
-        /// from F18 on is created with number 17, so only the label tells those keys apart.
+        /// is created with the number of its own key.
         /// </summary>
         private void InitialiseFunctions()
         {
@@ -108,17 +108,17 @@ namespace railway
             Functions.AddFunction(new LocoFunctionFx(15, "F15"));
             Functions.AddFunction(new LocoFunctionFx(16, "F16"));
             Functions.AddFunction(new LocoFunctionFx(17, "F17"));
-            Functions.AddFunction(new LocoFunctionFx(17, "F18"));
-            Functions.AddFunction(new LocoFunctionFx(17, "F19"));
-            Functions.AddFunction(new LocoFunctionFx(17, "F20"));
-            Functions.AddFunction(new LocoFunctionFx(17, "F21"));
-            Functions.AddFunction(new LocoFunctionFx(17, "F22"));
-            Functions.AddFunction(new LocoFunctionFx(17, "F23"));
-            Functions.AddFunction(new LocoFunctionFx(17, "F24"));
-            Functions.AddFunction(new LocoFunctionFx(17, "F25"));
-            Functions.AddFunction(new LocoFunctionFx(17, "F26"));
-            Functions.AddFunction(new LocoFunctionFx(17, "F27"));
-            Functions.AddFunction(new LocoFunctionFx(17, "F28"));
+            Functions.AddFunction(new LocoFunctionFx(18, "F18"));
+            Functions.AddFunction(new LocoFunctionFx(19, "F19"));
+            Functions.AddFunction(new LocoFunctionFx(20, "F20"));
+            Functions.AddFunction(new LocoFunctionFx(21, "F21"));
+            Functions.AddFunction(new LocoFunctionFx(22, "F22"));
+            Functions.AddFunction(new LocoFunctionFx(23, "F23"));
+            Functions.AddFunction(new LocoFunctionFx(24, "F24"));
+            Functions.AddFunction(new LocoFunctionFx(25, "F25"));
+            Functions.AddFunction(new LocoFunctionFx(26, "F26"));
+            Functions.AddFunction(new LocoFunctionFx(27, "F27"));
+            Functions.AddFunction(new LocoFunctionFx(28, "F28"));
         }
         #endregion
 
@@ -408,9 +408,13 @@ namespace railway
             {
                 return -1;
             }
-            else
+            else if (this.LastUsed < other.LastUsed)
             {
                 return 1;
+            }
+            else
+            {
+                return 0;
             }
         }
         public static int Compare(Locomotive x, Locomotive y)
