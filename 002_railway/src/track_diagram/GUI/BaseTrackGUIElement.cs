@@ -44,13 +44,13 @@ namespace track_diagram.GUI
 		}
 
 		/// <summary>
-		/// Returns true only when the caller's counter is greater than this element's count, and
-		/// then lowers the counter to that count. With the count at 1 and a counter of 5, it
+		/// Returns true only when the caller's counter differs from this element's count, and
+		/// then sets the counter to that count. With the count at 1 and a counter of 5, it
 		/// returns true and leaves 1; calling again with 1 returns false.
 		/// </summary>
 		public bool HasBeenModified(ref int counter)
 		{
-			if (counter > m_modified_count)
+			if (counter != m_modified_count)
 			{
 				counter = m_modified_count;
 				return true;
