@@ -60,7 +60,7 @@ namespace track_diagram.GUI
         {
             if (_gridType == GridType.DesignerGrid)
             {
-                this.Controls.Clear();
+                DisposeDesignerGrid();
 
                 DrawDesignerGrid();
             }
