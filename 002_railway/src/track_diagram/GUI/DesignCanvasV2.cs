@@ -455,8 +455,8 @@ namespace track_diagram.GUI
         {
             if (e is MouseEventArgs) {
                 Point pt = new Point((e as MouseEventArgs).X, (e as MouseEventArgs).Y);
-                // The mouse point is passed without the scroll adjustment used by the drag
-                // handlers.
+                // The point comes from the sizing panel, which scrolls with the pieces, so it
+                // needs no scroll adjustment.
                 ElementPanelCoordinates coords = new ElementPanelCoordinates(pt.X, pt.Y);
 
                 RepeatLastInsertAtLocation(coords);
@@ -467,7 +467,9 @@ namespace track_diagram.GUI
         {
             if (e is MouseEventArgs) {
                 Point pt = new Point((e as MouseEventArgs).X, (e as MouseEventArgs).Y);                
-                ElementPanelCoordinates coords = new ElementPanelCoordinates(pt.X, pt.Y);
+                ElementPanelCoordinates coords = new ElementPanelCoordinates(
+                   pt.X - this.AutoScrollPosition.X,
+                   pt.Y - this.AutoScrollPosition.Y);
 
                 RepeatLastInsertAtLocation(coords);
             }            
