@@ -118,7 +118,9 @@ namespace track_diagram.GUI
                         // The old control is removed first so that two controls never stack on the
                         // same cell. Windows Forms treats removing a control this canvas does not
                         // hold as a no-op.
+                        bool heldHere = element != null && this.Controls.Contains(element);
                         this.Controls.Remove(element);
+                        if (heldHere) element.Dispose();
 
                         if (nextPTE.IsPassiveTrackElement())
                         {
@@ -194,9 +196,9 @@ namespace track_diagram.GUI
                 // stay as they are.
                 if (this.Controls.Contains(_trackItem)) return;
                 this.Controls.Add(_trackItem);
-                // Index 2 places the piece behind the two front-most controls. With fewer than
-                // three controls, the index is clamped to the last position, which is the back.
-                this.Controls.SetChildIndex(_trackItem, 2);
+                // Index 2 places the piece behind the two front-most controls. With fewer
+                // controls, the index is lowered so the piece stays in front of the sizing panel.
+                this.Controls.SetChildIndex(_trackItem, Math.Min(2, this.Controls.Count - 2));
                 _trackItem.SetSizeAndPositionOnScreen(_coords);
             }
             catch (Exception ex)
