@@ -56,6 +56,8 @@ namespace track_diagram.GUI
         {
             this.RowPosition = _row;
             this.ColPosition = _col;
+            this.LayoutCanvas = _layoutCanvas;
+            this.Coords = new ElementPanelCoordinates(_row, _col, true);
             // Needed for Windows.Forms Class Composition Designer support
             InitializeComponent();
             this.CustomInitialisation();
