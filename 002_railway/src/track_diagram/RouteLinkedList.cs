@@ -271,7 +271,8 @@ namespace track_diagram
             else if ((this.m_first_link == null) && (_prev != null))  // special case when attaching on to emmpty list
             {
                 // Update this links first node.
-                this.m_first_link = _prev.LastLink;
+                this.m_first_link = _prev.FirstLink;
+                this.m_last_link = _prev.LastLink;
 
                 // Now update route list ---------
                 this.CopyRouteLinksHelper(_prev);
@@ -304,7 +305,8 @@ namespace track_diagram
             else if ((this.m_last_link == null) && (_next != null))  // special case when attaching on to emmpty list
             {
                 // Update this links last node.
-                this.m_last_link = _next.FirstLink;
+                this.m_last_link = _next.LastLink;
+                this.m_first_link = _next.FirstLink;
 
                 // Now update route list ---------
                 this.CopyRouteLinksHelper(_next);
