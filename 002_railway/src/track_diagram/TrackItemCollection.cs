@@ -49,6 +49,9 @@ namespace track_diagram
             // Create container for track items;
             m_track_items = new List<BaseTrackGUIElement>();
 
+            // Create container for entries and exits;
+            m_entry_exits = new List<TrackItemEntryExit>();
+
             // Add gui element.
             this.AddTrackItemToEnd(_guiElem);
         }
@@ -112,6 +115,12 @@ namespace track_diagram
         {
             // Add to items.
             m_track_items.Insert(0, _trackItem);
+
+            // Keep existing entry/exit pairs aligned with their items.
+            if (m_entry_exits.Count > 0)
+            {
+                m_entry_exits.Insert(0, null);
+            }
         }
 
         /// <summary>
@@ -202,8 +211,11 @@ namespace track_diagram
 
                     // Remove track item and associated entry and exit.
                     m_track_items.RemoveAt(index);
-                    // The entry/exit at the same index is removed so the two lists stay aligned.
-                    m_entry_exits.RemoveAt(index);
+                    // The entry/exit at the same index, if there is one, is removed so the two lists stay aligned.
+                    if (index < m_entry_exits.Count)
+                    {
+                        m_entry_exits.RemoveAt(index);
+                    }
                 }
                 else
                 {
@@ -218,7 +230,15 @@ namespace track_diagram
         /// <param name="_trackElement">Track element which needs removing.</param>
         public void RemoveTrackElement(BaseTrackGUIElement _trackElement)
         {
+            int index = m_track_items.IndexOf(_trackElement);
+
             this.GuiElements.Remove(_trackElement);
+
+            // Remove the associated entry and exit so the two lists stay aligned.
+            if (index >= 0 && index < m_entry_exits.Count)
+            {
+                m_entry_exits.RemoveAt(index);
+            }
         }
 
         /// <summary>
