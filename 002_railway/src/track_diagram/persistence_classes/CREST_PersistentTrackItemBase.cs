@@ -566,15 +566,15 @@ namespace track_diagram.persistence_classes
             public void Insert(PersistentTrackItemBase _trackItem)
             {
                 this.ModifyCount ++;
-                // Getting the list here marks it as seen, so the increment just before it is
-                // cleared at once and HasChangedSinceLastAccess stays false after an Insert.
-                this.TrackItemCollection.Add(_trackItem);
+                // The list field is used directly here and in Remove, so the increment is not
+                // marked as seen, and HasChangedSinceLastAccess reports the change until the next get.
+                this.m_track_items.Add(_trackItem);
             }
 
             public void Remove(PersistentTrackItemBase _trackItem)
             {
                 this.ModifyCount ++;
-                this.TrackItemCollection.Remove(_trackItem);
+                this.m_track_items.Remove(_trackItem);
                 // The item's GUI element is disposed even if it was not in the list.
                 _trackItem.RemoveFromLayoutOrForceRedraw();
             }
