@@ -78,9 +78,9 @@ namespace railway.GUI.Throttle
             {
                 m_selectedloco_local = value;
                 if (DesignMode) return;
-                // Setting the property always writes the global selection and notifies listeners,
-                // even on a slave panel. Assigning null here clears the global selection too.
-                Globals.Data.SelectedLoco = m_selectedloco_local;
+                // Only a master panel writes the global selection; listeners are always notified.
+                // Assigning null on a master clears the global selection too.
+                if (!IsSlave) Globals.Data.SelectedLoco = m_selectedloco_local;
                 Globals.Data.NotifyChange();
             }
         }
@@ -670,8 +670,7 @@ namespace railway.GUI.Throttle
 
             PopulateSelectedLocoDDL();
 
-            // Only a master panel writes the global selection here. A slave keeps its loco local,
-            // although the property setter above still writes it.
+            // Only a master panel writes the global selection here. A slave keeps its loco local.
             if (!this.IsSlave)
             {
                 Globals.Data.SelectedLoco = SelectedlocoLocal;
