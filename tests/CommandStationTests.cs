@@ -153,10 +153,12 @@ namespace tests
         {
             Connect(NCE);
             Globals.Data.Sequences.List.Add(new AccessorySequence("T", "5/2", "12=3"));
+            Globals.Data.Sequences.List.Add(new AccessorySequence("U", "6/2", "12=30"));
+            Globals.Data.Sequences.List.Add(new AccessorySequence("V", "7/2", "[12=2,3]"));
             var ev = EventFactory.CreateEvent("12S3");
             ev.Process(Globals.Data);
             Assert.Equal(12, ev.Address);
-            Assert.Equal("AD 00 0C 05 03 AD 00 05 04 00", Received("AD 00 0C 05 03 AD 00 05 04 00"));
+            Assert.Equal("AD 00 0C 05 03 AD 00 05 04 00 AD 00 07 04 00", Received("AD 00 0C 05 03 AD 00 05 04 00 AD 00 07 04 00"));
         }
 
         [Fact]
@@ -180,6 +182,7 @@ namespace tests
         [Theory]
         [InlineData(LN, "83 7C", ResponseDecodeStatus_ENUM.ValidToken, "0#TKPWR1")]
         [InlineData(LN, "E7 0E 01 03", ResponseDecodeStatus_ENUM.UnknownToken, null)]
+        [InlineData(LN, "E7 0E 01 03 00 03 00 00 00", ResponseDecodeStatus_ENUM.UnknownToken, null)]
         [InlineData(LN, "B2 05 10 58", ResponseDecodeStatus_ENUM.UnknownToken, null)]
         [InlineData(HRN, "01 04 05", ResponseDecodeStatus_ENUM.ValidToken, "0K")]
         [InlineData(HRN, "01 04", ResponseDecodeStatus_ENUM.UnknownToken, null)]
