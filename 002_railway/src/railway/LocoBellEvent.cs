@@ -75,8 +75,7 @@ namespace railway
 
             LogManager.SendVerboseLogMessage("\r\nBell Event : " + Token);
 
-            // Splits on an upper-case B only, while IsAppropriate accepts lower case, so "3b"
-            // passes matching but gives one part here and nothing is sent.
+            // Splits on B; the Token setter has upper-cased the token, so "3b" splits the same way.
             var temp = Token.Split(new char[] { 'B' });
             if (temp.Length == 2)
             {

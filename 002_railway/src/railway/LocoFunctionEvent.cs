@@ -75,8 +75,8 @@ namespace railway
 
             #region We peel off the address at the start, and the on/off at the end, the rest is the function
 
-            // For example, "3F2/Y" becomes "3/2/Y" and splits into three parts. A lower-case "f"
-            // is not replaced, so that token is skipped.
+            // For example, "3F2/Y" becomes "3/2/Y" and splits into three parts. The Token setter
+            // has upper-cased the token, so "3f2/y" is read the same way.
             var temp = Token.Replace("F", "/").Split(new char[] { '/' });
 
             if (temp.Length == 3)

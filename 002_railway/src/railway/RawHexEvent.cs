@@ -56,8 +56,8 @@ namespace railway
             try
             {
                 bool isFnOnOff = false;
-                // The '+' marker must be tested before it is stripped on the next line. StartsWith
-                // is case-sensitive, so "hex/+" does not set the flag.
+                // The '+' marker must be tested before it is stripped on the next line. The Token
+                // setter has upper-cased the token, so "hex/+" sets the flag too.
                 if (Token.StartsWith("HEX/+")) isFnOnOff = true;
 
                 // Every '+' is removed, not only the marker, so "HEX/+5F:6" becomes "HEX/5F:6".
