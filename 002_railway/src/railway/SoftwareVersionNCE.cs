@@ -32,7 +32,7 @@ namespace railway
         /// <summary>
         /// Overrides the base Send, so a call through ISoftwareVersion or a base reference sends.
         /// </summary>
-        public override bool Send(PersistentStorage send)
+        public override bool Send(PersistentStorage store)
         {
             try
             {

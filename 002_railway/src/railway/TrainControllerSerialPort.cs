@@ -100,11 +100,11 @@ namespace railway
     public SerialPortResponseEventDelegate ResponseEventDelegete
     {
       get
-      { return this.hx; }
+      { return this.m_response_event_delegate; }
       set
-      { this.hx = value; }
+      { this.m_response_event_delegate = value; }
     }
-    SerialPortResponseEventDelegate hx;
+    SerialPortResponseEventDelegate m_response_event_delegate;
 
     #endregion Fields, Properties, Indexers
 
@@ -665,13 +665,13 @@ namespace railway
 
           // For this opcode the second byte is the total message length, so length minus the 2
           // bytes already read follow; e.g. 14 gives 12 more.
-          if (buffer[0] == (byte)0xE7)
+          if (buffer[0] == (byte)OpcodesDictionary.LoconetOpcodes.OPC_SL_RD_DATA)
           {
             buffer[length++] = (byte)Port.ReadByte();
             total_bytes = buffer[1];
             num_bytes_to_read = total_bytes - 2;
           }
-          else if (buffer[0] == (byte)0xB4)
+          else if (buffer[0] == (byte)OpcodesDictionary.LoconetOpcodes.OPC_LONG_ACK)
           {
             buffer[length++] = (byte)Port.ReadByte();
             total_bytes = 4;

@@ -76,11 +76,11 @@ namespace railway.GUI.Throttle
         /// <summary>
         /// see if we're configured as a remote slave
         /// </summary>
-        private bool hh = false;
+        private bool m_is_slave = false;
         public bool IsSlave
         {
-            get { return hh; }
-            set { hh = value; }
+            get { return m_is_slave; }
+            set { m_is_slave = value; }
         }
 
         /// <summary>
