@@ -91,7 +91,7 @@ namespace railway
                 byte bytXOr = CalculateXOrByte(arrbytMessage, intMessageLength);
                 // The checksum is taken over the three bytes written so far, so it must be
                 // appended last, giving a four-byte message.
-                arrbytMessage[intMessageLength++] = (byte)bytXOr;
+                arrbytMessage[intMessageLength++] = bytXOr;
 
                 //  Attempt to send the command
                 try

@@ -95,7 +95,7 @@ namespace railway {
                 // The message is sent twice, first with 0x10 set ("on") and then without it
                 // ("off"), so every call ends with that bit cleared. 0x20 depends only on s1; s2
                 // and mode are not used.
-                Loco1.Loconet4ByteMessage(Globals.Data, LowByte, (byte)HighByte);        //off
+                Loco1.Loconet4ByteMessage(Globals.Data, LowByte, HighByte);        //off
                 return true;
 
             }
@@ -136,7 +136,7 @@ namespace railway {
                     msgbyte = 0;
                     // 0x20 sets reverse, 0x10 is F0, and the low nibble is F1 to F4. Example:
                     // reverse with F0 and F2 on gives 0x32.
-                    msgbyte |= (byte)((lct.LocoSpeed.LocoDirection == Direction.Forward) ? 0x00 : 0x20);
+                    msgbyte |= (byte)((lct.LocoSpeed.LocoDirection == Direction.Forward) ? FORWARD : REVERSE);
                     msgbyte |= (byte)(lct.Functions.GetFunctionByName("F0").CurrentState ? 0x10 : 0x00);
                     msgbyte |= (byte)(lct.Functions.GetFunctionByName("F1").CurrentState ? 0x01 : 0x00);
                     msgbyte |= (byte)(lct.Functions.GetFunctionByName("F2").CurrentState ? 0x02 : 0x00);
@@ -274,7 +274,7 @@ namespace railway {
                 lc.Entity = e;
                 lc.Op_1 = OPC_LOCO_DIRF;
                 byte msgbyte = 0;
-                msgbyte |= (byte)((lct.LocoSpeed.LocoDirection == Direction.Forward) ? 0x00 : 0x20);
+                msgbyte |= (byte)((lct.LocoSpeed.LocoDirection == Direction.Forward) ? FORWARD : REVERSE);
                 msgbyte |= (byte)(lct.Functions.GetFunctionByName("F0").CurrentState ? 0x10 : 0x00);
                 msgbyte |= (byte)(lct.Functions.GetFunctionByName("F1").CurrentState ? 0x01 : 0x00);
                 msgbyte |= (byte)(lct.Functions.GetFunctionByName("F2").CurrentState ? 0x02 : 0x00);

@@ -43,7 +43,7 @@ namespace railway
                 xp.Entity = new NCE_Specific.ControllableEntity { Address1CodeAsInt = address };
                 xp.Data_1 = 0;  // Not used - this xpressnet function only sets one byte
                 int addr_interim = (address << 1 & 6);
-                byte addr = (byte)((int)128 | addr_interim);
+                byte addr = (byte)(128 | addr_interim);
 
                 if ((mode == null || mode.ModeType == AccessoryMode.AccessoryModesEnum.Default))
                 {

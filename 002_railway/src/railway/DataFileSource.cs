@@ -18,8 +18,7 @@ namespace railway
             // If we are running a layout then we save this in a subfolder with lay name
             if (Program.LayoutTag != "")
             {
-               string pth = Program.LayoutTag.Trim();
-               return pth;
+               return Program.LayoutTag.Trim();
             }
             else
                return SubFolderConst;

@@ -100,7 +100,7 @@ namespace railway
                 byte bytXOr = CalculateXOrByte(arrbytMessage, intMessageLength);
                 // XOR over the five preceding bytes (message id, Op_1, both address bytes, Data_1)
                 // becomes the sixth byte.
-                arrbytMessage[intMessageLength++] = (byte)bytXOr;
+                arrbytMessage[intMessageLength++] = bytXOr;
 
                 //  Attempt to send the command
                 try
@@ -201,7 +201,7 @@ namespace railway
                 // calculate the last message byte from the preceding bytes
                 byte bytXOr = CalculateXOrByte(arrbytMessage, intMessageLength);
                 // The checksum covers Op_1 and both address bytes, and is written last.
-                arrbytMessage[intMessageLength++] = (byte)bytXOr;
+                arrbytMessage[intMessageLength++] = bytXOr;
 
                 //  Attempt to send the command
                 try

@@ -183,7 +183,7 @@ namespace railway
 							// With no State the flags above keep their defaults, so selector1 itself picks the state.
 							String str1 = (State == null) ? selector1 : (selector_1required==true?"1":"2");
 							AccessoryMode mode = new AccessoryMode(AccessoryMode.AccessoryModesEnum.Default);
-							command.ChangeAccessoryState(entity, mode, (BinaryState)(str1.Equals("2") ? (int)BinaryState.ON : (int)BinaryState.OFF), BinaryState.OFF);
+							command.ChangeAccessoryState(entity, mode, str1.Equals("2") ? BinaryState.ON : BinaryState.OFF, BinaryState.OFF);
 						}
 						else
 						{
@@ -198,7 +198,7 @@ namespace railway
 							if (State != null && State.StateIsDirectional)
 							{
 								//is the address directional i.e Carriage light 
-								command.ChangeAccessoryState(entity, mode, (BinaryState)(this.State.StateValueIncreasing ? (int)BinaryState.ON : (int)BinaryState.OFF), BinaryState.OFF);
+								command.ChangeAccessoryState(entity, mode, this.State.StateValueIncreasing ? BinaryState.ON : BinaryState.OFF, BinaryState.OFF);
 							}
 							else if (State != null && State.StateIs4StatelAddress)
 							{

@@ -52,8 +52,7 @@ namespace railway
 
             // "3TI1/C/12/40" becomes "3/1/C/12/40", giving the parts loco, n, command, row and
             // column. Part 1 is not used.
-            string strXXX = Token.Replace("TI", "/");
-            string[] parts = strXXX.Split('/');
+            string[] parts = Token.Replace("TI", "/").Split('/');
 
             if (!IsAppropriate(Token))
             {

@@ -59,7 +59,7 @@ namespace railway
                     String setting = verbose[1].ToUpper();
                     // The flag is stored in uppercase. "OFF" is stored, but logging is not
                     // disabled here.
-                    Globals.Data.VerboseFlag = (String)setting;
+                    Globals.Data.VerboseFlag = setting;
                     if (setting.ToUpper() == "ON")
                     { 
                         LogManager.EnableLogging();

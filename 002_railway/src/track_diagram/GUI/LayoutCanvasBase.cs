@@ -279,14 +279,14 @@ namespace track_diagram.GUI
             {
                 // The panel size in pixels is the cell count times the cell size. For example, 40
                 // columns of 32 px give a width of 1280.
-                this.panel1.Width = ((int)TrackData.Data.SizeX) * ((int)TrackData.Data.Dimensions.ElementWidth);
-                this.panel1.Height = ((int)TrackData.Data.SizeY) * ((int)TrackData.Data.Dimensions.ElementHeight);
+                this.panel1.Width = TrackData.Data.SizeX * TrackData.Data.Dimensions.ElementWidth;
+                this.panel1.Height = TrackData.Data.SizeY * TrackData.Data.Dimensions.ElementHeight;
                 this.Update();
             }
             catch
             {
-                this.panel1.Width = 30 * ((int)TrackData.Data.Dimensions.ElementWidth);
-                this.panel1.Height = 20 * ((int)TrackData.Data.Dimensions.ElementHeight);
+                this.panel1.Width = 30 * TrackData.Data.Dimensions.ElementWidth;
+                this.panel1.Height = 20 * TrackData.Data.Dimensions.ElementHeight;
                 this.Update();
             }
         }

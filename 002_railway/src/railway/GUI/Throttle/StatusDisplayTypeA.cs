@@ -304,7 +304,7 @@ namespace railway.GUI.Throttle
                 e.DrawBackground();
 
                 // Draw the string for the item.
-                e.Graphics.DrawString(((Locomotive)loco).LocoDescription,
+                e.Graphics.DrawString(loco.LocoDescription,
                     useFont,
                     myBrush,
                     e.Bounds,
