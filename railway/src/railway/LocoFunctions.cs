@@ -31,16 +31,7 @@ namespace railway
 		/// </summary>
 		public LocoFunctionFx GetFunctionByName(string _name)
 		{
-			LocoFunctionFx retrieved_function = null;
-			foreach ( LocoFunctionFx next_function in FunctionList)
-			{
-				if ( next_function.FunctionName.ToUpper() == _name.ToUpper() )
-				{
-					retrieved_function = next_function;
-					break;
-				}
-
-			}
+			LocoFunctionFx retrieved_function = FindFunction(_name);
 
             if (retrieved_function == null)
             {
