@@ -75,7 +75,7 @@ namespace railway
          {
             // Every other clause must be "address=values" with a numeric address whose item
             // exists. The clause for the triggering address was already checked above.
-            string[] clause = nextPart.Replace("[", "").Replace("]", "").Split('=');
+            string[] clause = nextPart.Split('=');
 
             int testAddr = 0;
             if (clause.Length == 2 && Int32.TryParse(clause[0], out testAddr))
