@@ -113,6 +113,7 @@ namespace tests
         [InlineData(HRN, "0FWV", "21 21 00")]
         // LocoNet: slot 5 for loco 3, 6 for 1000; F9-F20 as immediate packets; stop-all as OPC_IDLE; switch 300; loco select
         [InlineData(LN, "3LS40/F/A", "A1 05 00 5B A0 05 28 72")]
+        [InlineData(LN, "3LS40/R/A", "A1 05 20 7B A0 05 28 72")]   // the token's own direction, the loco is stored forward
         [InlineData(LN, "3F0/Y 3F5/Y 3F9/Y 3F13/Y", "A1 05 10 4B A2 05 01 59 ED 0B 7F 24 22 03 21 00 00 00 42 ED 0B 7F 34 22 03 5E 01 00 00 2C")]
         [InlineData(LN, "1000F9/Y 1000F13/Y", "ED 0B 7F 34 27 43 68 21 00 00 7F ED 0B 7F 44 27 43 68 5E 01 00 71")]
         [InlineData(LN, "3H 3B", "A1 05 02 59 A1 05 00 5B A1 05 04 5F A1 05 00 5B")]
@@ -125,6 +126,26 @@ namespace tests
             foreach (var token in tokens.Split(' '))
                 EventFactory.CreateEvent(token).Process(Globals.Data);
             Assert.Equal(frames, Received(frames));
+        }
+
+        [Fact]
+        public void A_token_that_throws_leaves_the_queue_and_later_tokens_still_go_out()
+        {
+            Connect(NCE);
+            TestProgram.Broker.RegisterThreadedEventQueue(null);
+            ThreadedEventQueue.CreateEventQueueThread();
+            try
+            {
+                ThreadedEventQueue.InsertEventDelegate(EventFactory.CreateEvent("70000SE/S"));   // address out of range
+                ThreadedEventQueue.InsertEventDelegate(EventFactory.CreateEvent("3LS20/F/A"));
+                Assert.Equal("A2 00 03 04 15", Received("A2 00 03 04 15"));
+            }
+            finally
+            {
+                typeof(ThreadedEventQueue).GetField("m_thread_active", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+                Thread.Sleep(50);
+                TestProgram.Broker.RegisterThreadedEventQueue(null);
+            }
         }
 
         [Fact]

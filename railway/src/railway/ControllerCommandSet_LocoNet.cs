@@ -274,7 +274,7 @@ namespace railway {
                 lc.Entity = e;
                 lc.Op_1 = OPC_LOCO_DIRF;
                 byte msgbyte = 0;
-                msgbyte |= (byte)((lct.LocoSpeed.LocoDirection == Direction.Forward) ? FORWARD : REVERSE);
+                msgbyte |= (byte)((s.LocoDirection == Direction.Forward) ? FORWARD : REVERSE);
                 msgbyte |= (byte)(lct.Functions.GetFunctionByName("F0").CurrentState ? 0x10 : 0x00);
                 msgbyte |= (byte)(lct.Functions.GetFunctionByName("F1").CurrentState ? 0x01 : 0x00);
                 msgbyte |= (byte)(lct.Functions.GetFunctionByName("F2").CurrentState ? 0x02 : 0x00);

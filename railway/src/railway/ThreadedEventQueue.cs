@@ -93,8 +93,8 @@ namespace railway
                 }
                 catch (Exception ex)
                 {
-                    // Swallowing here keeps the worker alive, but the rest of that pass is
-                    // skipped.
+                    // Swallowing here keeps the worker alive. An event that throws is caught in
+                    // ProcessQueue, so only a fault in the queue's own steps skips the pass.
                     Debug.WriteLine(ex.Message);
                 }
 
@@ -115,7 +115,16 @@ namespace railway
                         // Checked again because DeferStreamByDelegate can move the activation time
                         // after the snapshot was taken.
                         if (nextEvent.FutureActiveTime <= DateTime.Now)
-                            nextEvent.Process(Globals.Data);
+                        {
+                            // An event whose Process throws leaves the queue like one that has
+                            // run, and the rest of the pass goes on.
+                            try { nextEvent.Process(Globals.Data); }
+                            catch (Exception ex)
+                            {
+                                Debug.WriteLine(ex.Message);
+                                nextEvent.SetEventStateAsDeleted();
+                            }
+                        }
                     }
                 });
 

@@ -70,6 +70,7 @@ namespace railway.GUI.Config_Screens
 			if (m_populating || cboController.SelectedItem == null) return;
 			Globals.Data.ControllerType = (string)cboController.SelectedItem;
 			Globals.Data.Store();
+			Globals.Data.SerialPort.ClosePort();
 		}
 
 		private void cboPort_TextChanged(object sender, EventArgs e)
@@ -77,6 +78,7 @@ namespace railway.GUI.Config_Screens
 			if (m_populating) return;
 			Globals.Data.SerialPort.COMPort = cboPort.Text;
 			Globals.Data.Store();
+			Globals.Data.SerialPort.ClosePort();
 		}
 
 		private void cboBaudRate_SelectedIndexChanged(object sender, EventArgs e)
@@ -84,6 +86,7 @@ namespace railway.GUI.Config_Screens
 			if (m_populating || cboBaudRate.SelectedItem == null) return;
 			Globals.Data.SerialPort.BaudRate = (int)cboBaudRate.SelectedItem;
 			Globals.Data.Store();
+			Globals.Data.SerialPort.ClosePort();
 		}
 
 		private void cboDataBits_SelectedIndexChanged(object sender, EventArgs e)
@@ -91,6 +94,7 @@ namespace railway.GUI.Config_Screens
 			if (m_populating || cboDataBits.SelectedItem == null) return;
 			Globals.Data.SerialPort.DataBITs = (int)cboDataBits.SelectedItem;
 			Globals.Data.Store();
+			Globals.Data.SerialPort.ClosePort();
 		}
 
 		/// <summary>
