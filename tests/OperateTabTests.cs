@@ -141,6 +141,38 @@ namespace tests
         }
 
         [Fact]
+        public void AShiftClickRedrawsTheTurnoutWithoutSendingIt()
+        {
+            TrackData.Data.ShowTrackParameters = true;
+            DrawLayout(true);
+            var turnout = (DynamicTrackElement)At(2, 2);
+
+            // the mode DynamicTrackElementMouseDown passes for a Shift+left click
+            typeof(DynamicTrackElement).GetMethod("ProcessAdvanceState1", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(turnout, new object[] { DynamicTrackElement.ChangeStateMode.Screen });
+
+            Assert.False(Queued("10/2"));
+            Assert.Equal("10/2", turnout.Controls.Find("lblAddress1", true).Single().Text);
+        }
+
+        [Fact]
+        public void TheLocoIconDroppedOnAStraightPlacesAnIndicator()
+        {
+            DrawLayout(true);
+            var loco = new Locomotive("3", "TANK");
+            Globals.Data.LocoFleet.AddLoco(loco);
+            Broker.RegisterOperateView(m_canvas);
+            var icon = new DataObject(new railway.GUI.Common_Widgets.DragableTrainIcon(loco));
+            var enter = new DragEventArgs(icon, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
+
+            Raise(At(1, 2), "OnDragEnter", enter);
+            Assert.Equal(DragDropEffects.Copy, enter.Effect);
+            Raise(At(1, 2), "OnDragDrop", new DragEventArgs(icon, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+
+            Assert.True(PumpUntil(() => Indicators().Length == 1 && Indicators()[0].Coords.ColPos == 1));
+        }
+
+        [Fact]
         public void RouteSearchIgnoresAPieceThatIsNotJoined()
         {
             DrawLayout(false);

@@ -105,6 +105,7 @@ namespace track_diagram.GUI
 
         protected override void Dispose(bool disposing)
         {
+            brDigitalClock1.RequestClockAbort();
             if (disposing && components != null)
             {
                 components.Dispose();

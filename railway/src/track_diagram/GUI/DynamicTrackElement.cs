@@ -737,6 +737,8 @@ namespace track_diagram.GUI
                         CreateTrackEvent(persItemType.Address1CodeAsInt, State1, itemType.Value);
                     }
                 }
+                else if (_mode == ChangeStateMode.Screen)
+                    SetState1(State1, _mode); // no TrackEvent redraws it, so redraw in place
             }
         }
 
@@ -799,6 +801,8 @@ namespace track_diagram.GUI
                     CreateTrackEvent(persItemType.Address2CodeAsInt, State2, itemType.Value);
                 }
             }
+            else if (_mode == ChangeStateMode.Screen)
+                SetState2(State2, _mode); // no TrackEvent redraws it, so redraw in place
         }
 
         /// <summary>
@@ -839,6 +843,8 @@ namespace track_diagram.GUI
             {
                 CreateTrackEvent(persItemType.Address1CodeAsInt, State1, itemType.Value);
             }
+            else if (_mode == ChangeStateMode.Screen)
+                SetState1(State1, _mode); // no TrackEvent redraws it, so redraw in place
         }
 
         /// <summary>
@@ -858,6 +864,8 @@ namespace track_diagram.GUI
             {
                 CreateTrackEvent(persItemType.Address1CodeAsInt, State1, itemType.Value);
             }
+            else if (_mode == ChangeStateMode.Screen)
+                SetState1(State1, _mode); // no TrackEvent redraws it, so redraw in place
         }
 
 

@@ -189,6 +189,7 @@ namespace track_diagram.GUI
             if (e.Data.GetDataPresent(typeof(railway.GUI.Common_Widgets.DragableTrainIcon)) &&
                 (thisTrackItemType.Value == PassiveTrackItemType.P_TypeEnum.Nothing ||
                 thisTrackItemType.Value == PassiveTrackItemType.P_TypeEnum.Diag ||
+                thisTrackItemType.Value == PassiveTrackItemType.P_TypeEnum.Straight ||
                 thisTrackItemType.Value == PassiveTrackItemType.P_TypeEnum.Platform ||
                 thisTrackItemType.Value == PassiveTrackItemType.P_TypeEnum.PlatformEnd ||
                 thisTrackItemType.Value == PassiveTrackItemType.P_TypeEnum.SharpCurve ||
@@ -216,6 +217,7 @@ namespace track_diagram.GUI
                 // The target is a "true" track item (passive track elem) and not composite type
                 (thisTrackItemType.Value == PassiveTrackItemType.P_TypeEnum.Nothing ||
                 thisTrackItemType.Value == PassiveTrackItemType.P_TypeEnum.Diag ||
+                thisTrackItemType.Value == PassiveTrackItemType.P_TypeEnum.Straight ||
                 thisTrackItemType.Value == PassiveTrackItemType.P_TypeEnum.Platform ||
                 thisTrackItemType.Value == PassiveTrackItemType.P_TypeEnum.PlatformEnd ||
                 thisTrackItemType.Value == PassiveTrackItemType.P_TypeEnum.SharpCurve ||

@@ -14,7 +14,7 @@ namespace railway.GUI.Throttle
         public event SelectedLocoChangedHandler SelectedLocoChanged = null;
         #region Attributes
         public UpdateDisplayDelegate m_update_display_delegate = null;
-        private readonly bool m_display_running = true;
+        private volatile bool m_display_running = true;
         private int m_persistent_data_changed = -1;
 
         private Locomotive m_prev_selected_loco; 
@@ -101,6 +101,7 @@ namespace railway.GUI.Throttle
             if (DesignMode) return;
 
             //Launch update thread.
+            Disposed += (sender, e) => m_display_running = false;
             ThreadPool.QueueUserWorkItem(LaunchStatusDisplayThread, this);
 
             //Delegates for updating
@@ -154,7 +155,7 @@ namespace railway.GUI.Throttle
 
         public void DisplayGo()
         {
-            // The loop runs for the whole lifetime of the pool thread, polling every half second.
+            // The loop runs until the control is disposed, polling every half second.
             // Any exception from posting, for example on a disposed control, is swallowed so the
             // loop keeps going.
             while (m_display_running)
