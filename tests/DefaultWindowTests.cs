@@ -41,12 +41,44 @@ namespace tests
 
         public void Dispose()
         {
+            m_strip?.PbrSession?.RequestAbort();
+            m_form.Dispose();
+            m_recordings.ForEach(name => File.Delete(DataFileSource.FullPath + name + "_____playback.xml"));
+            Broker.RegisterOperateView(null);
             // the queue's worker otherwise runs for the life of the program
             typeof(ThreadedEventQueue).GetField("m_thread_active", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             Thread.Sleep(50);
             Broker.RegisterThreadedEventQueue(null);
             Broker.DeRegisterPlaybackRecorder();
         }
+
+        private readonly Form m_form = new Form();
+        private readonly System.Collections.Generic.List<string> m_recordings = new System.Collections.Generic.List<string>();
+        private RecordControlsV2 m_strip;
+
+        /// <summary>The record strip shown as the toolbar shows it, with saved recordings of one
+        /// loco step ten seconds in.</summary>
+        private RecordControlsV2 Strip(params string[] _recordings)
+        {
+            foreach (string name in _recordings)
+            {
+                var events = new EventCollection { ControlLocos = true, ControlTracks = true };
+                var step = (EventBase)EventFactory.CreateEvent("3LS40/F/A");
+                step.ElapsedTime = TimeSpan.FromSeconds(10);
+                events.AddEvent(step);
+                events.Store(name + "_____playback.xml");
+                m_recordings.Add(name);
+            }
+            Broker.RegisterOperateView(new OperateCanvas());
+            m_strip = new RecordControlsV2();
+            m_form.Controls.Add(m_strip);
+            m_form.Show();
+            return m_strip;
+        }
+
+        private ToolStripItem Item(string _name) => m_strip.Controls.OfType<ToolStrip>().Single().Items[_name];
+
+        private void Select(string _recording) => ((ToolStripComboBox)Item("ddlLoadSaveFileName")).SelectedItem = _recording;
 
         /// <summary>A recording session, registered with the broker, noting every event from now.</summary>
         private static PlayBackRecorder Listen()
@@ -110,6 +142,57 @@ namespace tests
             Broker.RegisterOperateView(null);
 
             Assert.IsType<EndRecordingEvent>(strip.PbrSession.EventQueue.EventList.Last());
+        }
+
+        [Fact]
+        public void PlayStopsAPausedPlayback()
+        {
+            RecordControlsV2 strip = Strip("REC");
+            Select("REC");
+            Item("btnPlay").PerformClick();
+            Item("btnPause").PerformClick();
+
+            Item("btnPlay").PerformClick();
+
+            Assert.Equal(PlayBackRecorder.Mode.Neither, strip.PbrSession.CurrentMode);
+            Assert.True(Item("btnRecord").Enabled);
+        }
+
+        [Fact]
+        public void TrainsSwitchedOffAreNotReplayedFromTheRecordingPlayed()
+        {
+            RecordControlsV2 strip = Strip("REC");
+            Item("btnTrains").PerformClick();
+            Select("REC");
+
+            Item("btnPlay").PerformClick();
+
+            Assert.False(strip.PbrSession.EventQueue.ControlLocos);
+            Assert.True(strip.PbrSession.EventQueue.ControlTracks);
+        }
+
+        [Fact]
+        public void ARecordingWithAOneLetterNameIsLoadedAndPlayed()
+        {
+            RecordControlsV2 strip = Strip("A");
+            Select("A");
+
+            Item("btnPlay").PerformClick();
+
+            Assert.Equal(PlayBackRecorder.Mode.Play, strip.PbrSession?.CurrentMode);
+            Assert.Equal("3LS40/F/A", strip.PbrSession.EventQueue.EventList.Single().Token);
+        }
+
+        [Fact]
+        public void ANewRecordingIsNotNamedAfterTheRecordingSelectedBefore()
+        {
+            Strip("OLDREC");
+            Select("OLDREC");
+
+            Item("btnRecord").PerformClick();
+            Item("btnRecord").PerformClick();
+
+            Assert.Equal("", Item("ddlLoadSaveFileName").Text);
         }
 
         [Fact]

@@ -481,6 +481,7 @@ namespace railway.GUI.Common_Widgets
             {
                 // Update our state tracking (not used for rendering)
                 RecPlayOverallStatus = RecPlayStatusEnum.Recording;
+                m_selected_file = "";
 
                 // DoRecord
                 ClearPbrSession();
@@ -627,6 +628,8 @@ namespace railway.GUI.Common_Widgets
                 if (_fileName.Length > 0)
                 {
                     PbrSession.Load(_fileName + "_____playback.xml");
+                    PbrSession.EventQueue.ControlLocos = m_trains_button_pressed;
+                    PbrSession.EventQueue.ControlTracks = m_tracks_button_pressed;
                     // The Replace leaves the box holding the bare name even if the caller passed a
                     // name that already had the suffix.
                     ddlLoadSaveFileName.Text = _fileName.Replace("_____playback.xml", "");
@@ -792,9 +795,9 @@ namespace railway.GUI.Common_Widgets
                 {
                     m_selected_file = ddlLoadSaveFileName.Text;
 
-                    // Names of one character or less are not taken as a selection here, so the
-                    // buttons are not re-evaluated for them.
-                    if (m_selected_file.Length > 1)
+                    // An empty name is not taken as a selection here, so the buttons are not
+                    // re-evaluated for it.
+                    if (m_selected_file.Length > 0)
                     {
                         SetOverallStatusConditions();
                         Update();
@@ -809,9 +812,9 @@ namespace railway.GUI.Common_Widgets
             if (RecPlayOverallStatus == RecPlayStatusEnum.Ready)
             {
                 m_selected_file = ddlLoadSaveFileName.Text;
-                // The same one-character rule applies. With a shorter name, nothing new is loaded
-                // and any existing session is played instead.
-                if (m_selected_file.Length > 1)
+                // The same rule applies. With an empty name, nothing new is loaded and any
+                // existing session is played instead.
+                if (m_selected_file.Length > 0)
                 {
                     LoadRecording(m_selected_file);
                     SetOverallStatusConditions();
@@ -847,7 +850,7 @@ namespace railway.GUI.Common_Widgets
             {
                 StartPlaying();
             }
-            else if (RecPlayOverallStatus == RecPlayStatusEnum.Playing)
+            else if (RecPlayOverallStatus == RecPlayStatusEnum.Playing || RecPlayOverallStatus == RecPlayStatusEnum.PlayPaused)
             {
                 StopPlaying();
             }

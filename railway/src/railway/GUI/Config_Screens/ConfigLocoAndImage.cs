@@ -90,12 +90,14 @@ namespace railway.GUI.Config_Screens
 		}
 
 		/// <summary>
-		/// Takes the loco out of the fleet, stores, and rebuilds the fleet panel, which also tells
-		/// its listeners (the throttle and the loco selector).
+		/// Takes the loco out of the fleet, and off the throttle if it is selected there, stores,
+		/// and rebuilds the fleet panel, which also tells its listeners (the throttle and the loco
+		/// selector).
 		/// </summary>
 		private void btnRemove_Click(object sender, EventArgs e)
 		{
 			Globals.Data.LocoFleet.DeleteLoco(m_loco);
+			if (Globals.Data.SelectedLoco == m_loco) Globals.Data.SelectedLoco = null;
 			Globals.Data.Store();
 			Program.MessageBroker.GetLocoConfigWithImagesPanel().Refresh();
 		}

@@ -37,7 +37,7 @@ namespace railway.GUI.Throttle
 			// Assigned before UpdateFunctions so the refresh shows the newly selected loco.
 			functionButtonPanelA1.SelectedlocoLocal = loco;
 			functionButtonPanelA1.UpdateFunctions(FunctionUpdateMessageEnum.All);
-			functionButtonPanelA1.EnableDisableFunctionButtons(true);
+			functionButtonPanelA1.EnableDisableFunctionButtons(loco != null);
 		}
 
 
