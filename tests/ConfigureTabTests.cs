@@ -182,6 +182,35 @@ namespace tests
         }
 
         [Fact]
+        public void RemovingTheLocoSelectedOnTheThrottleTakesItOffTheThrottle()
+        {
+            ThrottleAndLocoSelector throttle = ThrottleAndTwoLocos(out ConfigLocoAndImage[] rows);
+            Globals.Data.SelectedLoco = Globals.Data.LocoFleet.GetLocoByAddress("4472");
+
+            Find<Button>("btnRemove", rows[0]).PerformClick();
+
+            Assert.Null(Globals.Data.SelectedLoco);
+            Assert.Equal("Select Loco", Find<Label>("txtSelectedLocoDescription", throttle).Text);
+        }
+
+        [Fact]
+        public void AStartKeepsTheTenNewestBackupsOfTheSettingsAndOfTheLayout()
+        {
+            var layout = new track_diagram.TrackDiagramData();
+            Globals.Data.Store(true);
+            layout.Store(true);
+            foreach (string file in new[] { PersistentStorage.DatafilePath, layout.DatafilePath })
+                for (int i = 0; i < 12; i++)
+                    File.Copy(file, string.Format("{0}.202612010000{1:00}.bak", file, i));
+
+            Globals.Data = Globals.Data.Load();
+            layout.Load();
+
+            Assert.Equal(10, Directory.GetFiles(PersistentStorage.DatafolderPath, "train.xml.*.bak").Length);
+            Assert.Equal(10, Directory.GetFiles(PersistentStorage.DatafolderPath, "trackdiagram.xml.*.bak").Length);
+        }
+
+        [Fact]
         public void RebuildingTheFleetPanelDisposesEveryOldRow()
         {
             Find<Button>("btnAddLoco").PerformClick();

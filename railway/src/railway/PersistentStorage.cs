@@ -260,7 +260,7 @@ namespace railway
             {
                 // The folder path and file name are joined directly, so FullPath has to end with a
                 // separator.
-                System.IO.File.Delete(DataFileSource.FullPath + f_to_delete);
+                System.IO.File.Delete(DataFileSource.FullPath + f_to_delete.Name);
             }
             #endregion
 
@@ -285,7 +285,7 @@ namespace railway
             System.IO.File.Delete(PersistentStorage.DatafilePath);
 
             // The backup is found in DatafolderPath and read from the same folder.
-            System.IO.File.Copy(PersistentStorage.DatafolderPath + l_actual_files_for_use, PersistentStorage.DatafilePath);
+            System.IO.File.Copy(PersistentStorage.DatafolderPath + l_actual_files_for_use.Name, PersistentStorage.DatafilePath);
 
             #endregion
         }

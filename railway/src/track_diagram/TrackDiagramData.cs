@@ -185,7 +185,7 @@ private void CopyLastBestVersion()
             File.Delete(DatafilePath + ".Corrupt");
             File.Copy(DatafilePath, this.DatafilePath + ".Corrupt");
             File.Delete(DatafilePath);
-            File.Copy(DataFileSource.FullPath + last_good, this.DatafilePath);
+            File.Copy(DataFileSource.FullPath + last_good.Name, this.DatafilePath);
         }
 
         private void PurgeOldBackups()
@@ -201,7 +201,7 @@ private void CopyLastBestVersion()
                  select f).Skip(MaxBackupFiles - 1);
             foreach (FileInfo f in files_to_remove)
             {
-                File.Delete(railway.DataFileSource.FullPath + f.ToString());
+                File.Delete(railway.DataFileSource.FullPath + f.Name);
             }
         }
 
