@@ -138,6 +138,8 @@ namespace tests
             {
                 ThreadedEventQueue.InsertEventDelegate(EventFactory.CreateEvent("70000SE/S"));   // address out of range
                 ThreadedEventQueue.InsertEventDelegate(EventFactory.CreateEvent("3LS20/F/A"));
+                // the worker is a pool thread, which may start late when earlier tests keep the pool busy
+                for (int i = 0; i < 200 && ThreadedEventQueue.queue.Count > 0; i++) Thread.Sleep(50);
                 Assert.Equal("A2 00 03 04 15", Received("A2 00 03 04 15"));
             }
             finally

@@ -185,12 +185,14 @@ namespace tests
         public void RemovingTheLocoSelectedOnTheThrottleTakesItOffTheThrottle()
         {
             ThrottleAndLocoSelector throttle = ThrottleAndTwoLocos(out ConfigLocoAndImage[] rows);
-            Globals.Data.SelectedLoco = Globals.Data.LocoFleet.GetLocoByAddress("4472");
+            FunctionButtonPanelA buttons = Find<FunctionButtonPanelA>("functionButtonPanelA1", throttle);
+            buttons.SelectedlocoLocal = Globals.Data.LocoFleet.GetLocoByAddress("4472");
 
             Find<Button>("btnRemove", rows[0]).PerformClick();
 
             Assert.Null(Globals.Data.SelectedLoco);
             Assert.Equal("Select Loco", Find<Label>("txtSelectedLocoDescription", throttle).Text);
+            Assert.False(buttons.Enabled);
         }
 
         [Fact]

@@ -97,7 +97,11 @@ namespace railway.GUI.Config_Screens
 		private void btnRemove_Click(object sender, EventArgs e)
 		{
 			Globals.Data.LocoFleet.DeleteLoco(m_loco);
-			if (Globals.Data.SelectedLoco == m_loco) Globals.Data.SelectedLoco = null;
+			if (Globals.Data.SelectedLoco == m_loco)
+			{
+				Globals.Data.SelectedLoco = null;
+				Program.MessageBroker.GetFunctionButtonPane()?.EnableDisableFunctionButtons(false);
+			}
 			Globals.Data.Store();
 			Program.MessageBroker.GetLocoConfigWithImagesPanel().Refresh();
 		}
