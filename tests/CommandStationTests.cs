@@ -132,21 +132,20 @@ namespace tests
         public void A_token_that_throws_leaves_the_queue_and_later_tokens_still_go_out()
         {
             Connect(NCE);
-            TestProgram.Broker.RegisterThreadedEventQueue(null);
-            ThreadedEventQueue.CreateEventQueueThread();
+            // the queue's own worker loop, on a thread of its own: the pool may be slow to start it
+            // when earlier tests keep every pool thread in a display loop
+            var worker = new Thread(ThreadedEventQueue.LaunchEventQueue) { IsBackground = true };
+            worker.Start();
             try
             {
                 ThreadedEventQueue.InsertEventDelegate(EventFactory.CreateEvent("70000SE/S"));   // address out of range
                 ThreadedEventQueue.InsertEventDelegate(EventFactory.CreateEvent("3LS20/F/A"));
-                // the worker is a pool thread, which may start late when earlier tests keep the pool busy
-                for (int i = 0; i < 200 && ThreadedEventQueue.queue.Count > 0; i++) Thread.Sleep(50);
                 Assert.Equal("A2 00 03 04 15", Received("A2 00 03 04 15"));
             }
             finally
             {
                 typeof(ThreadedEventQueue).GetField("m_thread_active", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-                Thread.Sleep(50);
-                TestProgram.Broker.RegisterThreadedEventQueue(null);
+                worker.Join();
             }
         }
 
