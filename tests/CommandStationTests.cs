@@ -150,6 +150,14 @@ namespace tests
         }
 
         [Fact]
+        public void A_command_built_with_its_address_goes_to_that_address_once_given_an_entity()
+        {
+            Connect(XPN);
+            new LocoControl_XPressNet(3, 0x13, 0xA9) { Entity = new railway.NCE_Specific.ControllableEntity() }.Send(Globals.Data);
+            Assert.Equal("FF FE E4 13 00 03 A9 5D", Received("FF FE E4 13 00 03 A9 5D"));
+        }
+
+        [Fact]
         public void Throttle_speed_keeps_its_step_mode()
         {
             Connect(NCE);
@@ -209,6 +217,8 @@ namespace tests
         [InlineData(HRN, "01 04 05", ResponseDecodeStatus_ENUM.ValidToken, "0K")]
         [InlineData(HRN, "01 04", ResponseDecodeStatus_ENUM.UnknownToken, null)]
         [InlineData(HRN, "99 99 99", ResponseDecodeStatus_ENUM.UnknownToken, null)]
+        [InlineData(HRN, "61 80 E1", ResponseDecodeStatus_ENUM.ValidToken, "0#ERR")]   // a transfer error is no track power
+        [InlineData("XpressNet (X-bus) V3 Compatible", "E1", ResponseDecodeStatus_ENUM.ValidToken, "0K")]
         [InlineData("XpressNet (X-bus) V3 Compatible", "62 21 36 75", ResponseDecodeStatus_ENUM.ValidToken, "0#FWV/3.6")]
         [InlineData("XpressNet (X-bus) V3 Compatible", "99 99 99", ResponseDecodeStatus_ENUM.UnknownToken, null)]
         public void Decoders_sort_good_short_and_unknown_replies(string controller, string hex, ResponseDecodeStatus_ENUM status, string token)

@@ -213,6 +213,24 @@ namespace tests
         }
 
         [Fact]
+        public void ALoadInTheSecondOfAnEarlierBackupKeepsTheGoodFiles()
+        {
+            var layout = new track_diagram.TrackDiagramData();
+            Globals.Data.Store(true);
+            layout.Store(true);
+            foreach (string file in new[] { PersistentStorage.DatafilePath, layout.DatafilePath })
+                for (int i = 0; i < 3; i++)
+                    File.Copy(file, string.Format("{0}.{1:yyyyMMddHHmmss}.bak", file, DateTime.Now.AddSeconds(i)));
+
+            var loads = new System.Threading.Thread(() => { Globals.Data.Load(); layout.Load(); });
+            loads.Start();
+
+            Assert.True(loads.Join(20000));   // a recovery stops at its warning box
+            Assert.False(File.Exists(PersistentStorage.DatafilePath + ".Corrupt"));
+            Assert.False(File.Exists(layout.DatafilePath + ".Corrupt"));
+        }
+
+        [Fact]
         public void RebuildingTheFleetPanelDisposesEveryOldRow()
         {
             Find<Button>("btnAddLoco").PerformClick();

@@ -156,6 +156,23 @@ namespace tests
         }
 
         [Fact]
+        public void ScrolledDesignCanvas_ReportsEachAxisUnderItsOwnName()
+        {
+            var view = new DesignerView { Dock = DockStyle.Fill };
+            var form = new Form { ClientSize = new System.Drawing.Size(400, 300) };
+            form.Controls.Add(view);
+            form.Show();
+            view.DrawDesignerTrackElements();
+            Find<NumericUpDown>(view, "numColumns").Value = 60;   // wider than the window
+
+            Find<DesignCanvasV2>(view, "layoutGrid1").AutoScrollPosition = new System.Drawing.Point(50, 0);
+
+            Assert.Equal(-50, view.HorizontalScrollPosition);
+            Assert.Equal(0, view.VerticalScrollPosition);
+            form.Dispose();
+        }
+
+        [Fact]
         public void ChangingColumnsAndShowingAddresses_RedrawsDesignCanvas()
         {
             PlacedTurnout(1, 1, 7);

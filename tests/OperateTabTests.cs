@@ -183,6 +183,23 @@ namespace tests
         }
 
         [Fact]
+        public void LinksAndListsAttachedAtEitherEndOfARouteAreJoinedBothWays()
+        {
+            var route = new RouteLinkedList(new RouteLink());
+            route.AttachPrevious(new RouteLink());
+            route.AttachPrevious((BaseTrackGUIElement)null);
+            route.AttachNext(new RouteLink());
+            route.AttachNext(new RouteLinkedList(new RouteLink()));
+            route.AttachPrevious(new RouteLinkedList(new RouteLink()));
+
+            int forward = 0, back = 0;
+            for (RouteLink link = route.FirstLink; link != null; link = link.NextLink) forward++;
+            for (RouteLink link = route.LastLink; link != null; link = link.PreviousLink) back++;
+            Assert.Equal(6, forward);
+            Assert.Equal(6, back);
+        }
+
+        [Fact]
         public void CopiedEntryExitLeavesUnusedStatesOpen()
         {
             // a decoupler's passage carries no state, so it stays open when the decoupler is set

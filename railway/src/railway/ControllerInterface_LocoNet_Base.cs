@@ -12,8 +12,11 @@ namespace railway {
         public ControllerInterface_LocoNet_Base() {
         }
 
+        /// <summary>
+        /// The address is held until Entity is set, because Address1 writes through to Entity.
+        /// </summary>
         public ControllerInterface_LocoNet_Base(int _address, int _op1, int _data) {
-            this.Address1 = _address;
+            this.mPendingAddress = _address;
             this.Op_1 = _op1;
             this.Data_1 = _data;
         }
@@ -65,12 +68,17 @@ namespace railway {
 
 
         private IControllableEntity mEntity;
+        private int? mPendingAddress;
         public IControllableEntity Entity {
             get {
                 return mEntity;
             }
             set {
                 mEntity = value;
+                if (value != null && mPendingAddress.HasValue) {
+                    value.Address1CodeAsInt = mPendingAddress.Value;
+                    mPendingAddress = null;
+                }
             }
         }
         #endregion

@@ -16,6 +16,7 @@ namespace railway
         private int m_data_2;
 
         private IControllableEntity m_entity;
+        private int? m_pending_address;
         #endregion
      
         #region Ctor
@@ -23,12 +24,11 @@ namespace railway
         {
         }
         /// <summary>
-        /// Entity must be set before this constructor runs, since Address1 writes through to it; on
-        /// a new object it is null, so this throws.
+        /// The address is held until Entity is set, because Address1 writes through to Entity.
         /// </summary>
         public ControllerInterface_XPressNet_Base(int _address, int _op1, int _data)
         {
-            Address1 = _address;
+            m_pending_address = _address;
             Op_1 = _op1;
             Data_1 = _data;
 
@@ -64,7 +64,15 @@ namespace railway
         public IControllableEntity Entity
         {
             get { return m_entity; }
-            set { m_entity = value; }
+            set
+            {
+                m_entity = value;
+                if (value != null && m_pending_address.HasValue)
+                {
+                    value.Address1CodeAsInt = m_pending_address.Value;
+                    m_pending_address = null;
+                }
+            }
 
         }
         #endregion

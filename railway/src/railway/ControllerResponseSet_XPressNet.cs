@@ -50,7 +50,7 @@ namespace railway
 
             if (Regex.IsMatch(_in, @"\xE1"))
             {
-                Message = @"\xE1";
+                Message = "\xE1";
                 _tok = new Token("0", "K");
                 ResponseDetected = true;
             }

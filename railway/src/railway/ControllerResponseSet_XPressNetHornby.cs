@@ -104,7 +104,7 @@ namespace railway
         private void DetectTrackPower(String _in, ref Token _tok)
         {
             if (ResponseDetected == true) return;
-            if (Regex.IsMatch(_in, "^a" + "[" + (char)0x00 + (char)0x01 + "]" + "*"))
+            if (Regex.IsMatch(_in, "^a" + "[" + (char)0x00 + (char)0x01 + "]"))
             {
                 Message = _in.Substring(0, 3);
                 char ch = this.Message[1];

@@ -206,13 +206,13 @@ namespace railway
                 #endregion
 
                 #region backup the file, but only if it is greater than 0 bytes
-                // A timestamped .bak copy is made after each good load, to the second; two loads
-                // in the same second make File.Copy throw, and that lands in the recovery path.
+                // A timestamped .bak copy is made after each good load, to the second; a second
+                // load in the same second overwrites that second's copy.
                 if (System.IO.File.ReadAllBytes(DatafilePath).Length > 0)
                 {
                     LogManager.SendLogMessage("\r\nMaking Backup file: " + DatafilePath);
                     string file_path_backup = string.Format("{1}.{0:yyyyMMddHHmmss}.bak", DateTime.Now, DatafilePath);
-                    System.IO.File.Copy(DatafilePath, file_path_backup);
+                    System.IO.File.Copy(DatafilePath, file_path_backup, true);
                 }
                 #endregion
 

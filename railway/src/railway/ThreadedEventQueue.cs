@@ -196,7 +196,10 @@ namespace railway
                     if (currentEvent == null) return;
 
                     currentEvent.Process(Globals.Data);
-                    queue.Add(currentEvent);
+                    lock (m_lockObject)
+                    {
+                        queue.Add(currentEvent);
+                    }
                     m_execute_now = true;
                 }
             }

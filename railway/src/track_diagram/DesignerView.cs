@@ -205,12 +205,12 @@ namespace track_diagram
 
 		public int HorizontalScrollPosition
 		{
-			get { return layoutGrid1.AutoScrollPosition.Y; }
+			get { return layoutGrid1.AutoScrollPosition.X; }
 		} //HorizontalScrollPosition
 
 		public int VerticalScrollPosition
 		{
-			get { return layoutGrid1.AutoScrollPosition.X; }
+			get { return layoutGrid1.AutoScrollPosition.Y; }
 		} //VerticalScrollPosition
 
 		private static void layoutGrid1_DoubleClick(object sender, System.EventArgs e)

@@ -198,8 +198,9 @@ namespace track_diagram
                 // Add to list.
                 AddRouteLink(_prev);
 
-                // Now make the connection.
+                // Now make the connection, both ways.
                 this.m_first_link.AttachPrevious(_prev);
+                _prev.AttachNext(this.m_first_link);
 
                 // Update first link.
                 this.m_first_link = _prev;
@@ -221,8 +222,9 @@ namespace track_diagram
                 // Add to list.
                 AddRouteLink(newLink);
 
-                // Now make the connection.
+                // Now make the connection, both ways.
                 this.m_first_link.AttachPrevious(newLink);
+                newLink.AttachNext(this.m_first_link);
 
                 // Update first link.
                 this.m_first_link = newLink;
@@ -241,8 +243,9 @@ namespace track_diagram
                 // Add to list.
                 AddRouteLink(_next);
 
-                // Now make the connection.
+                // Now make the connection, both ways.
                 this.m_last_link.AttachNext(_next);
+                _next.AttachPrevious(this.m_last_link);
 
                 // Update last link.
                 this.m_last_link = _next;
@@ -259,8 +262,9 @@ namespace track_diagram
             // Can only attach if the first link is set.
             if ((this.m_first_link != null) && (_prev != null))
             {
-                // Do connection.
+                // Do connection, both ways.
                 this.m_first_link.AttachPrevious(_prev.LastLink);
+                _prev.LastLink.AttachNext(this.m_first_link);
 
                 // Update this links first node.
                 this.m_first_link = _prev.FirstLink;
@@ -293,8 +297,9 @@ namespace track_diagram
             // Can only attach if the last link is set.
             if ((this.m_last_link != null) && (_next != null))
             {
-                // Do connection.
+                // Do connection, both ways.
                 this.m_last_link.AttachNext(_next.FirstLink);
+                _next.FirstLink.AttachPrevious(this.m_last_link);
 
                 // Update this links last node.
                 this.m_last_link = _next.LastLink;

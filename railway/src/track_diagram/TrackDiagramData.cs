@@ -144,7 +144,7 @@ namespace track_diagram
                     LogManager.SendLogMessage("\r\nMaking Backup file: " + DatafilePath);
                     string backupfile = String.Format("{1}.{0:yyyyMMddHHmmss}.bak",
                                                       DateTime.Now, this.DatafilePath);
-                    File.Copy(this.DatafilePath, backupfile);
+                    File.Copy(this.DatafilePath, backupfile, true);
                 }
                 return data;
             }
