@@ -220,6 +220,12 @@ namespace tests
         [InlineData(HRN, "61 80 E1", ResponseDecodeStatus_ENUM.ValidToken, "0#ERR")]   // a transfer error is no track power
         [InlineData("XpressNet (X-bus) V3 Compatible", "E1", ResponseDecodeStatus_ENUM.ValidToken, "0K")]
         [InlineData("XpressNet (X-bus) V3 Compatible", "62 21 36 75", ResponseDecodeStatus_ENUM.ValidToken, "0#FWV/3.6")]
+        [InlineData(HRN, "42 05 13 54", ResponseDecodeStatus_ENUM.ValidToken, "0K")]         // feedback: header, two data bytes, checksum
+        [InlineData("XpressNet (X-bus) V3 Compatible", "42 05 13 54", ResponseDecodeStatus_ENUM.ValidToken, "0K")]
+        [InlineData(HRN, "63 10 01 05 77", ResponseDecodeStatus_ENUM.ValidToken, "0K")]      // service mode is no firmware version
+        [InlineData("XpressNet (X-bus) V3 Compatible", "63 10 01 05 77", ResponseDecodeStatus_ENUM.ValidToken, "0K")]
+        [InlineData(HRN, "61 01 60", ResponseDecodeStatus_ENUM.ValidToken, "0#TKPWR1")]
+        [InlineData("XpressNet (X-bus) V3 Compatible", "61 00 61", ResponseDecodeStatus_ENUM.ValidToken, "0#TKPWR0")]
         [InlineData("XpressNet (X-bus) V3 Compatible", "99 99 99", ResponseDecodeStatus_ENUM.UnknownToken, null)]
         public void Decoders_sort_good_short_and_unknown_replies(string controller, string hex, ResponseDecodeStatus_ENUM status, string token)
         {

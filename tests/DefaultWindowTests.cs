@@ -184,6 +184,21 @@ namespace tests
         }
 
         [Fact]
+        public void TheFirstRecordStripLoadsARecordingPickedBeforeAnySession()
+        {
+            Strip("REC");
+            var first = new RecordControls();
+            m_form.Controls.Add(first);
+            var list = first.Controls.Find("ddlLoadSaveFileName", true).OfType<ComboBox>().Single();
+            list.SelectedItem = "REC";
+
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+            first.PbrSession?.RequestAbort();
+
+            Assert.Equal("3LS40/F/A", first.PbrSession?.EventQueue.EventList.Single().Token);
+        }
+
+        [Fact]
         public void ANewRecordingIsNotNamedAfterTheRecordingSelectedBefore()
         {
             Strip("OLDREC");

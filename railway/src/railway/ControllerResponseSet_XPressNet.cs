@@ -93,7 +93,7 @@ namespace railway
                 ResponseDetected = true;
 
             }
-            else if (Regex.IsMatch(_in, @"^c!*"))
+            else if (Regex.IsMatch(_in, @"^c!"))
             {
                 Message = _in.Substring(0, 5);
                 char c1 = Message[2];
@@ -121,7 +121,7 @@ namespace railway
                 char c1 = Message[1];
                 char c2 = Message[2];
 
-                _tok = new Token("0", "#TKPWR", (c1.ToString()));
+                _tok = new Token("0", "#TKPWR", ((int)c1).ToString());
                 Console.WriteLine("Track Power " + _tok);
                 ResponseDetected = true;
 
@@ -158,7 +158,7 @@ namespace railway
 
                 int num_bytes = (c1 & 0x0F);
 
-                Message = _in.Substring(0, num_bytes - 1);
+                Message = _in.Substring(0, num_bytes + 2); // header, data bytes and checksum
 
                 char c2 = Message[1];
                 char c3 = Message[2];

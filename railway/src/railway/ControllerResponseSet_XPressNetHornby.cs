@@ -88,7 +88,7 @@ namespace railway
                 Console.WriteLine("Firstware Vers " + _tok);
                 ResponseDetected = true;
             }
-            else if (Regex.IsMatch(_in, "^c" + "!" + "*"))
+            else if (Regex.IsMatch(_in, "^c" + "!"))
             {
                 Message = _in.Substring(0, 5);
                 char ver;
@@ -108,7 +108,7 @@ namespace railway
             {
                 Message = _in.Substring(0, 3);
                 char ch = this.Message[1];
-                _tok = new Token("0", "#TKPWR", ch.ToString());
+                _tok = new Token("0", "#TKPWR", ((int)ch).ToString());
                 Console.WriteLine("Track Power " + _tok);
                 ResponseDetected = true;
             }
@@ -133,7 +133,7 @@ namespace railway
             {
                 char length = _in[0];
                 int len = length & 15;
-                Message = _in.Substring(0, len - 1);
+                Message = _in.Substring(0, len + 2); // header, data bytes and checksum
                 _tok = new Token("0", "K");
                 Console.WriteLine("Broadcast " + _tok);
                 ResponseDetected = true;

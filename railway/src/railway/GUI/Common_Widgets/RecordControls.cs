@@ -185,8 +185,8 @@ namespace railway.GUI.Common_Widgets
             {
                 // SelectedItem holds the suffix-free name added by PopulateDll.
                 m_selected_file = (String)ddlLoadSaveFileName.SelectedItem;
-                // CreatePbrSession(String) dereferences PbrSession without a null check; a failure
-                // is only written to the debug output.
+                // CreatePbrSession(String) creates a session when none exists; a failure is only
+                // written to the debug output.
                 CreatePbrSession(m_selected_file);
 
                 UpdateControls();
@@ -236,10 +236,15 @@ namespace railway.GUI.Common_Widgets
         }
         /// <summary>
         /// Forces Neither mode before loading, so the file is loaded while idle; playback is then
-        /// launched on the thread pool and registered.
+        /// launched on the thread pool and registered. A new recorder is created when PbrSession is
+        /// unset.
         /// </summary>
         private void CreatePbrSession(String _fileName)
         {
+            if (PbrSession == null)
+            {
+                PbrSession = new PlayBackRecorder(null, null);
+            }
             PbrSession.CurrentMode = PlayBackRecorder.Mode.Neither;
             LoadRecording(_fileName);
 
