@@ -241,10 +241,7 @@ namespace railway.GUI.Common_Widgets
         /// </summary>
         private void CreatePbrSession(String _fileName)
         {
-            if (PbrSession == null)
-            {
-                PbrSession = new PlayBackRecorder(null, null);
-            }
+            CreatePbrSession(PlayBackRecorder.Mode.Neither);
             PbrSession.CurrentMode = PlayBackRecorder.Mode.Neither;
             LoadRecording(_fileName);
 
